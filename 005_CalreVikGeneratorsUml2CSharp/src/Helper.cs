@@ -1,0 +1,131 @@
+using System;
+using System.Collections;
+using Uml2=CalreVik.Uml2;
+using TT=CalreVik.CSharpGeneration.TemplateTree;
+
+
+namespace CalreVik.Generators.Uml2CSharp
+{
+	/// <summary>
+	/// Static mapping helpers shared by the rules; the private constructor stops it being
+	/// instantiated.
+	/// </summary>
+	public sealed class Helper
+	{
+		private Helper()
+		{
+		}
+		
+		/// <summary>
+		/// Unknown types, including all user types and unlisted primitives such as System.Boolean,
+		/// default to "null".
+		/// </summary>
+		public static string GetDefaultValue(string dotNetType)
+		{
+			switch(dotNetType)
+			{
+				case "System.DateTime": return "System.DateTime.MinValue";
+				case "System.Decimal": return "0";
+				case "System.Double": return "0";
+				case "System.Int16": return "0";
+				case "System.Int32": return "0";
+				case "System.Int64": return "0";
+				case "System.Single": return "0";
+				case "System.String": return "\"\"";
+			}
+			return "null";
+		}
+		
+		public static void GetTypeAndBody(Uml2.Operation umlOperation, out string type, out string body)
+		{
+			body = null;
+			IList returnParameters = umlOperation.ReturnResult();
+			// With no return parameter the method is void and has no body.
+			if(returnParameters.Count == 0)
+			{
+				type = "void";
+			} 
+			else
+			{
+				// A multivalued return becomes an ArrayList that returns null.
+				if(umlOperation.IsMultivalued()) 
+				{
+					type = "System.Collections.ArrayList";
+					body = "return null;";
+				}
+				else
+				{
+					string operationType = umlOperation.Type.QualifiedName.Replace("::", ".");
+					type = operationType;
+					// A model type named void or System.Void is kept as the type but gets no
+					// return statement. For System.Int32 the body is "return 0;".
+					if(operationType != "System.Void" 
+						&& operationType != "void") 
+					{
+						body = "return " +
+							GetDefaultValue(operationType) +
+							";";
+					}
+				}
+			}
+		}
+		
+		public static TT.VisibilityKind UmlVisibilityKind2TT(Uml2.VisibilityKind vk)
+		{
+			// Any kind not listed below maps to public.
+			TT.VisibilityKind vkRet = TT.VisibilityKind.PUBLIC;
+			switch(vk)
+			{
+				case Uml2.VisibilityKind.PRIVATE: 
+				{
+					vkRet = TT.VisibilityKind.PRIVATE; 
+					break;
+				}
+				case Uml2.VisibilityKind.PROTECTED: 
+				{
+					// UML protected maps to internal and package maps to protected; generated
+					// access levels depend on this pairing.
+					vkRet = TT.VisibilityKind.INTERNAL; 
+					break;
+				}
+				case Uml2.VisibilityKind.PUBLIC: 
+				{
+					vkRet = TT.VisibilityKind.PUBLIC; 
+					break;
+				}
+				case Uml2.VisibilityKind.PACKAGE: 
+				{
+					vkRet = TT.VisibilityKind.PROTECTED; 
+					break;
+				}
+			}
+			return vkRet;
+		}
+	
+		public static TT.ParameterDirectionKind UmlParameterDirectionKind2TT(Uml2.ParameterDirectionKind pdk)
+		{
+			// The return direction and any unlisted kind map to in; callers filter out return
+			// parameters first.
+			TT.ParameterDirectionKind pdkRet = TT.ParameterDirectionKind.IN;
+			switch(pdk)
+			{
+				case Uml2.ParameterDirectionKind.IN: 
+				{
+					pdkRet = TT.ParameterDirectionKind.IN; 
+					break;
+				}
+				case Uml2.ParameterDirectionKind.INOUT: 
+				{
+					pdkRet = TT.ParameterDirectionKind.INOUT; 
+					break;
+				}
+				case Uml2.ParameterDirectionKind.OUT: 
+				{
+					pdkRet = TT.ParameterDirectionKind.OUT; 
+					break;
+				} 
+			}
+			return pdkRet;
+		}
+	}
+}

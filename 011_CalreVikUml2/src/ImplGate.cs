@@ -1,0 +1,61 @@
+using Uml = CalreVik.Uml2;
+using CalreVik.Mof2.Collections;
+namespace CalreVik.Uml2
+{
+    /// <summary>
+    /// Base for the ends of a message. Send and receive are plain fields, so nothing links them
+    /// back to the message.
+    /// </summary>
+    internal abstract class __ImplMessageEnd :
+        __ImplNamedElement, MessageEnd
+    {
+        internal __ImplMessageEnd()
+        {
+        }
+
+        // ReceiveMessage
+        private Message _receiveMessage;
+        public Message ReceiveMessage
+        {
+            get
+            {
+                return _receiveMessage;
+            }
+            set
+            {
+                _receiveMessage = value;
+            }
+        }
+
+        // SendMessage
+        private Message _sendMessage;
+        public Message SendMessage
+        {
+            get
+            {
+                return _sendMessage;
+            }
+            set
+            {
+                _sendMessage = value;
+            }
+        }
+    }
+
+    ///    Gates represent message connectionpoints at which Message appearing either
+    ///    outside or outside of an InteractionFragment can be attached.  When appearinging
+    ///    inside an InteractionFragment, messages attached to a gate shall connect
+    ///    the outer (ExecutionOccurrence,ActionExecution,BehavioralState,MessageOccurrenceSpecification)
+    ///    with the outer Lifeline.
+
+    internal class __ImplGate :
+        __ImplMessageEnd, Gate
+    {
+        /// <summary>
+        /// Adds no members to MessageEnd.
+        /// </summary>
+        internal __ImplGate()
+        {
+        }
+    }
+}

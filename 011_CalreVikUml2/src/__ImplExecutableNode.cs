@@ -1,0 +1,30 @@
+using Op = CalreVik.Mof2.Collections.CollectionOperations;
+
+namespace CalreVik.Uml2
+{
+   using System;
+
+   using CalreVik.Mof2.Collections;
+   using CalreVik.Uml2.Serialization;
+   using Enum = CalreVik.Uml2.UmlEnum;
+
+   internal class __ImplExecutableNode : __ImplActivityNode, ExecutableNode
+   {
+      MixedSet _handler;
+
+      /// <summary>
+      /// Handlers count as owned elements, so a node's handlers are reached by any walk over
+      /// OwnedElement.
+      /// </summary>
+      internal __ImplExecutableNode()
+      {
+         _handler = Create.MixedSet();
+         OwnedElement.AddSubcollection(_handler);
+      }
+      
+      public MixedSet Handler
+      {
+         get { return _handler; }
+      }
+   }
+}

@@ -1,0 +1,78 @@
+using Op = CalreVik.Mof2.Collections.CollectionOperations;
+
+namespace CalreVik.Uml2
+{
+   using System;
+
+   using CalreVik.Mof2.Collections;
+   using CalreVik.Uml2.Serialization;
+   using Enum = CalreVik.Uml2.UmlEnum;
+
+   // IMPLEMENTATION
+   internal abstract class __ImplRedefinableElement : __ImplNamedElement, RedefinableElement
+   {
+      /// <summary>
+      /// The leaf flag is written to the document only when true, so false is the default a reader
+      /// must assume.
+      /// </summary>
+      bool _isLeaf;
+      UnionSet _redefinedElement;
+      UnionSet _redefinitionContext;
+      
+      internal __ImplRedefinableElement()
+      {
+      }    
+      
+      public bool IsLeaf
+      {
+         get { return _isLeaf; }
+         set { _isLeaf = value; }
+      }
+      
+      /// <summary>
+      /// Created on first read, so an element that never touches this set holds no collection for
+      /// it.
+      /// </summary>
+      public UnionSet RedefinedElement
+      {
+         get
+         {
+            if (_redefinedElement == null)
+            {
+               _redefinedElement = Create.UnionSet();
+            }
+            return _redefinedElement;            
+         }
+      }
+      
+      public UnionSet RedefinitionContext
+      {
+         get
+         {
+            if (_redefinitionContext == null)
+            {
+               _redefinitionContext = Create.UnionSet();
+            }
+            return _redefinitionContext;            
+         }
+      }
+      
+      /// <summary>
+      /// Always false at this level; subclasses that support redefinition must override it.
+      /// </summary>
+      public virtual bool IsConsistentWith(RedefinableElement redefinee)
+      {
+         return false;
+      }
+
+
+      // SERIALIZATION
+      
+      protected override void SerializeAttributes(Serializer serializer)
+      {
+         base.SerializeAttributes(serializer);
+         // False is left out of the output rather than written explicitly.
+         if (_isLeaf) serializer.WritePropertyValue("isLeaf", _isLeaf);
+      }
+   }
+}
