@@ -48,4 +48,24 @@ namespace CalreVik.Mof2.Collections
 
     internal delegate object  PropertyGetterDelegate () ;
 
+    /// <summary>
+    /// A set that holds its own elements directly; duplicates are rejected.
+    /// </summary>
+    public interface BasicSet : BasicCollection
+    {
+    }
+
+    /// <summary>
+    /// A set whose elements all come from its subcollections.
+    /// </summary>
+    public interface UnionSet : UnionCollection
+    {
+    }
+
+    /// <summary>
+    /// A set that holds its own elements and those of its subcollections.
+    /// </summary>
+    public interface MixedSet : BasicCollection, UnionCollection
+    {
+    }
 }

@@ -21,7 +21,7 @@ namespace CalreVik.Packaging
 		private ArrayList _resources;
 		private ArrayList _sources;
 
-		public Project() : base(TemplateSource.TextData,
+		public Project() : base(TemplateSource.Text,
 			/* Template data */"",
 			/* PlaceHolders   */new string [] {})
 		{
