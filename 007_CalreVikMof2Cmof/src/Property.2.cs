@@ -9,7 +9,7 @@ namespace CalreVik.Mof2.Cmof
 	/// <summary>
 	/// Property of a class or an association end.
 	/// </summary>
-	public interface Property : StructuralFeature, ICloneable
+	public interface Property : StructuralFeature, MultiplicityElement, ICloneable
 	{
 		#region Collections
 

@@ -50,7 +50,7 @@ namespace CalreVik.Mof2.Cmof
 				// Created on first read, so a constraint with no constrained elements carries no
 				// set until asked.
 				if (_constrainedElement == null)
-					_constrainedElement = Create.BasicSet();
+					_constrainedElement = CalreVik.Mof2.Collections.Create.BasicSet();
 				return _constrainedElement;
 			}
 		}

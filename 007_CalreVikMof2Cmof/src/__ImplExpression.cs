@@ -19,7 +19,7 @@ namespace CalreVik.Mof2.Cmof
 
 		internal __ImplExpression()
 		{
-			_operand = Create.BasicSet();
+			_operand = CalreVik.Mof2.Collections.Create.BasicSet();
 			// Registering here makes operands part of the owned-element union for the life of the
 			// object.
 			_ownedElement.AddSubcollection(_operand);

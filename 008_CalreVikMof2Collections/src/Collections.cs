@@ -65,7 +65,7 @@ namespace CalreVik.Mof2.Collections
     /// <summary>
     /// A set that holds its own elements and those of its subcollections.
     /// </summary>
-    public interface MixedSet : BasicCollection, UnionCollection
+    public interface MixedSet : BasicSet, UnionSet
     {
     }
 }

@@ -22,7 +22,7 @@ namespace CalreVik.Uml2 { // auto-generated
         /// <summary>
         /// Returns the parameters whose direction is return.
         /// </summary>
-        Set ReturnResult(); 
+        BasicSet ReturnResult(); 
                     
                     } // end of Operation
 } // end of CalreVik.Uml2

@@ -1,4 +1,3 @@
-using Op = CalreVik.Mof2.Collections.CollectionOperations;
 
 namespace CalreVik.Uml2
 {
@@ -6,7 +5,6 @@ namespace CalreVik.Uml2
 
    using CalreVik.Mof2.Collections;
    using CalreVik.Uml2.Serialization;
-   using Enum = CalreVik.Uml2.UmlEnum;
 
    internal abstract class __ImplActivityNode : __ImplRedefinableElement, ActivityNode
    {
