@@ -10,7 +10,7 @@ namespace CalreVik.Packaging
 			 "be stored.", true)]
 		public string OutputPath;
 
-		public SerializeProjectRule() : base(new InputElementInhibition())
+		public SerializeProjectRule() : base(new IOElementInhibition())
 		{			
 		}
 
