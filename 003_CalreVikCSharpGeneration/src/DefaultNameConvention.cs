@@ -42,7 +42,7 @@ namespace CalreVik.CSharpGeneration
             if (splittedName.Length > 0)
             {
                 // Only the first word is lowered, and the rest are Pascal-cased: "Order Line ID"
-                // becomes "orderLineId".
+                // becomes "orderLineID", as a two-letter word keeps its second letter.
                 result.Append(splittedName[0].ToLower());
                 for (int i = 1; i < splittedName.Length; i++)
                 {

@@ -6,6 +6,9 @@ namespace CalreVik.Templates
 	/// </summary>
 	public class FormatableElement
 	{
+		// Set by any indentation change as well as by RawTemplate's values, so a template
+		// rendered before being placed in a collection is rebuilt with the new indentation.
+		protected bool _changed;
 		protected int _firstLineTabs;
 		protected string _firstLineTabsString;
 		protected string _lineStart;
@@ -25,6 +28,7 @@ namespace CalreVik.Templates
 				{
 					_firstLineTabs = value;
 					_firstLineTabsString = GetTabs( _firstLineTabs );
+					_changed = true;
 				}
 			}
 		}
@@ -46,6 +50,7 @@ namespace CalreVik.Templates
 			set
 			{
 				_lineStart = value;
+				_changed = true;
 			}
 		}
 
@@ -61,6 +66,7 @@ namespace CalreVik.Templates
 				{
 					_tabs = value;
 					_tabsString = GetTabs( _tabs );
+					_changed = true;
 				}
 			}
 		}

@@ -10,8 +10,6 @@ namespace CalreVik.Templates
 	/// </summary>
 	public class RawTemplate : FormatableElement, ICloneable
 	{
-		private bool _changed;
-
 		private int[][] _positions;
 		private string[] _phValues;
 		private string[] _placeHolders;

@@ -11,7 +11,7 @@ namespace CalreVik.CSharpGeneration.TemplateTree
         /// Initializes a new instance of the <see cref="Comment"/> class.
         /// </summary>
         public Comment()
-            : base(TemplateSource.TextString, _bodyPH, _PHs)
+            : base(TemplateSource.Text, _bodyPH, _PHs)
         {
             // Every line of the rendered comment is prefixed, so multi-line bodies become multiple
             // line comments.
@@ -44,8 +44,9 @@ namespace CalreVik.CSharpGeneration.TemplateTree
 
         protected override void SetPlaceHoldersValues()
         {
-            // A null body is passed as-is to the template.
-            base[_bodyPH] = _body;
+            // A null body is passed as-is to the template. Newlines in the body are given the
+            // indentation and prefix that the template gives its own newlines.
+            base[_bodyPH] = _body == null ? _body : _body.Replace("\n", "\n" + TabsString + LineStart);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace CalreVik.CSharpGeneration.TemplateTree
 
             // Inherited interfaces are joined on one line with commas, so no tab settings are
             // applied.
-            _implementedInterfaces = new TemplateCollection(", ");
+            _implementedInterfaces = new ObjectCollection(", ");
         }
 
         private static string _propertyDeclarationsPH = "$PropertyDeclarations*";
@@ -47,7 +47,7 @@ namespace CalreVik.CSharpGeneration.TemplateTree
 
         private TemplateCollection _attributes;
         private TemplateCollection _propertyDeclarations;
-        private TemplateCollection _implementedInterfaces;
+        private ObjectCollection _implementedInterfaces;
         private TemplateCollection _methodDeclarations;
 
         static Interface()
@@ -70,7 +70,7 @@ namespace CalreVik.CSharpGeneration.TemplateTree
         /// <summary>
         /// Defines the interfaces that the current one inherits from.
         /// </summary>
-        public TemplateCollection ImplementedInterfaces
+        public ObjectCollection ImplementedInterfaces
         {
             get { return _implementedInterfaces; }
         }

@@ -50,10 +50,13 @@ namespace CalreVik.CSharpGeneration.TemplateTree
         protected override void SetPlaceHoldersValues()
         {
             base.SetPlaceHoldersValues();
-            // Return type and Type are separate placeholders, and the template decides which one
-            // is used.
+            // Return type and Type are separate placeholders; the templates set them side by side,
+            // so whichever one is given becomes the return type.
             base[_returnTypePH] = _returnType;
             base[_parametersPH] = _parameters.ToString();
+            // A method's visibility carries its own trailing space, so static comes before the
+            // type with a trailing space instead of TypedElement's leading one.
+            base[_staticPH] = _isStatic ? "static " : string.Empty;
         }
     }
 }

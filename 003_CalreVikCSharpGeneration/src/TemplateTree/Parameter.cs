@@ -11,7 +11,7 @@ namespace CalreVik.CSharpGeneration.TemplateTree
         /// Initializes a new instance of the <see cref="Parameter"/> class.
         /// </summary>
         public Parameter()
-            : base(TemplateSource.TextString, _template, _PHs)
+            : base(TemplateSource.Text, _template, _PHs)
         {
             // Unspecified emits no direction keyword, not "in".
             _direction = ParameterDirectionKind.unspecified;

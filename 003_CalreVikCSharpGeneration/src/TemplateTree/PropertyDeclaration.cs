@@ -19,7 +19,7 @@ namespace CalreVik.CSharpGeneration.TemplateTree
         private static string _getPH = "$Get!";
         private static string _setPH = "$Set!";
 
-        private static string[] _PHs = { _commentPH, _getPH, _namePH, _setPH, _typePH };
+        private static string[] _PHs = { _commentPH, _getPH, _namePH, _setPH, _staticPH, _typePH };
 
         /// <summary>
         /// Both accessors are emitted by default, giving " get; set;".
@@ -48,6 +48,8 @@ namespace CalreVik.CSharpGeneration.TemplateTree
 
             base[_getPH] = _hasGet ? " get;" : string.Empty;
             base[_setPH] = _hasSet ? " set;" : string.Empty;
+            // No visibility precedes it here, so static leads the line with a trailing space.
+            base[_staticPH] = _isStatic ? "static " : string.Empty;
         }
     }
 }
