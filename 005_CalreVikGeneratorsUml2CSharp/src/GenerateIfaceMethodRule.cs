@@ -37,7 +37,7 @@ namespace CalreVik.Generators.Uml2CSharp
 			{
 				// The return parameter is left out of the list because the method's return type
 				// already comes from GetTypeAndBody.
-				if(umlParam.Direction != Uml2.ParameterDirectionKind.RETURN)
+				if(umlParam.Direction != Uml2.ParameterDirectionKind.@return)
 				{
 					CSharpGeneration.TemplateTree.Parameter param = new CSharpGeneration.TemplateTree.Parameter();
 					param.Name = umlParam.Name;

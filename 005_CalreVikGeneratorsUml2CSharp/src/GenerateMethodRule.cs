@@ -39,7 +39,7 @@ namespace CalreVik.Generators.Uml2CSharp
 			{
 				// Return parameters are excluded; the return type is taken from the operation as a
 				// whole.
-				if(umlParam.Direction != Uml2.ParameterDirectionKind.RETURN)
+				if(umlParam.Direction != Uml2.ParameterDirectionKind.@return)
 				{
 					CSharpGeneration.TemplateTree.Parameter param = new CSharpGeneration.TemplateTree.Parameter();
 					param.Name = umlParam.Name;

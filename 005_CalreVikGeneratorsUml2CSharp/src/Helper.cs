@@ -73,29 +73,29 @@ namespace CalreVik.Generators.Uml2CSharp
 		public static TT.VisibilityKind UmlVisibilityKind2TT(Uml2.VisibilityKind vk)
 		{
 			// Any kind not listed below maps to public.
-			TT.VisibilityKind vkRet = TT.VisibilityKind.PUBLIC;
+			TT.VisibilityKind vkRet = TT.VisibilityKind.@public;
 			switch(vk)
 			{
-				case Uml2.VisibilityKind.PRIVATE: 
+				case Uml2.VisibilityKind.@private: 
 				{
-					vkRet = TT.VisibilityKind.PRIVATE; 
+					vkRet = TT.VisibilityKind.@private; 
 					break;
 				}
-				case Uml2.VisibilityKind.PROTECTED: 
+				case Uml2.VisibilityKind.@protected: 
 				{
 					// UML protected maps to internal and package maps to protected; generated
 					// access levels depend on this pairing.
-					vkRet = TT.VisibilityKind.INTERNAL; 
+					vkRet = TT.VisibilityKind.@internal; 
 					break;
 				}
-				case Uml2.VisibilityKind.PUBLIC: 
+				case Uml2.VisibilityKind.@public: 
 				{
-					vkRet = TT.VisibilityKind.PUBLIC; 
+					vkRet = TT.VisibilityKind.@public; 
 					break;
 				}
-				case Uml2.VisibilityKind.PACKAGE: 
+				case Uml2.VisibilityKind.package: 
 				{
-					vkRet = TT.VisibilityKind.PROTECTED; 
+					vkRet = TT.VisibilityKind.@protected; 
 					break;
 				}
 			}
@@ -106,22 +106,22 @@ namespace CalreVik.Generators.Uml2CSharp
 		{
 			// The return direction and any unlisted kind map to in; callers filter out return
 			// parameters first.
-			TT.ParameterDirectionKind pdkRet = TT.ParameterDirectionKind.IN;
+			TT.ParameterDirectionKind pdkRet = TT.ParameterDirectionKind.@in;
 			switch(pdk)
 			{
-				case Uml2.ParameterDirectionKind.IN: 
+				case Uml2.ParameterDirectionKind.@in: 
 				{
-					pdkRet = TT.ParameterDirectionKind.IN; 
+					pdkRet = TT.ParameterDirectionKind.@in; 
 					break;
 				}
-				case Uml2.ParameterDirectionKind.INOUT: 
+				case Uml2.ParameterDirectionKind.inout: 
 				{
-					pdkRet = TT.ParameterDirectionKind.INOUT; 
+					pdkRet = TT.ParameterDirectionKind.@ref; 
 					break;
 				}
-				case Uml2.ParameterDirectionKind.OUT: 
+				case Uml2.ParameterDirectionKind.@out: 
 				{
-					pdkRet = TT.ParameterDirectionKind.OUT; 
+					pdkRet = TT.ParameterDirectionKind.@out; 
 					break;
 				} 
 			}
