@@ -147,5 +147,84 @@ namespace CalreVik.Uml2
                 return this._variable;
             }
         }
+        /// <summary>
+        /// Derived on each read: the elements imported one by one and the visible members of the
+        /// imported packages, less those that clash with each other or with owned members.
+        /// </summary>
+        public CalreVik.Mof2.Collections.BasicSet ImportedMember
+        {
+            get
+            {
+                CalreVik.Mof2.Collections.BasicSet imps = CalreVik.Mof2.Collections.Create.BasicSet();
+                foreach (ElementImport ei in this._elementImport)
+                    if (ei.ImportedElement != null && !imps.Contains(ei.ImportedElement))
+                        imps.Add(ei.ImportedElement);
+                foreach (PackageImport pi in this._packageImport)
+                    if (pi.ImportedPackage != null)
+                        foreach (object el in pi.ImportedPackage.VisibleMembers())
+                            if (!imps.Contains(el))
+                                imps.Add(el);
+                return this.ImportMembers(imps);
+            }
+        }
+        public CalreVik.Mof2.Collections.BasicSet ExcludeCollisions(CalreVik.Mof2.Collections.BasicSet imps)
+        {
+            CalreVik.Mof2.Collections.BasicSet result = CalreVik.Mof2.Collections.Create.BasicSet();
+            foreach (NamedElement imp1 in imps)
+            {
+                bool collides = false;
+                foreach (NamedElement imp2 in imps)
+                    if (imp2 != imp1 && !imp1.IsDistinguishableFrom(imp2, this))
+                        collides = true;
+                if (!collides)
+                    result.Add(imp1);
+            }
+            return result;
+        }
+        /// <summary>
+        /// An owned member is known by its name; an imported one by the names its element imports
+        /// give it or, failing those, by the names it has in the packages importing it.
+        /// </summary>
+        public CalreVik.Mof2.Collections.BasicSet GetNamesOfMember(NamedElement element)
+        {
+            CalreVik.Mof2.Collections.BasicSet names = CalreVik.Mof2.Collections.Create.BasicSet();
+            if (this._ownedMember.Contains(element))
+            {
+                names.Add(element.Name);
+                return names;
+            }
+            foreach (ElementImport ei in this._elementImport)
+                if (ei.ImportedElement == element && !names.Contains(ei.GetName()))
+                    names.Add(ei.GetName());
+            if (names.Count == 0)
+                foreach (PackageImport pi in this._packageImport)
+                    if (pi.ImportedPackage != null && pi.ImportedPackage.VisibleMembers().Contains(element))
+                        foreach (object name in pi.ImportedPackage.GetNamesOfMember(element))
+                            if (!names.Contains(name))
+                                names.Add(name);
+            return names;
+        }
+        public CalreVik.Mof2.Collections.BasicSet ImportMembers(CalreVik.Mof2.Collections.BasicSet imps)
+        {
+            CalreVik.Mof2.Collections.BasicSet result = CalreVik.Mof2.Collections.Create.BasicSet();
+            foreach (NamedElement imp in this.ExcludeCollisions(imps))
+            {
+                bool distinguishable = true;
+                foreach (NamedElement mem in this._ownedMember)
+                    if (!imp.IsDistinguishableFrom(mem, this))
+                        distinguishable = false;
+                if (distinguishable)
+                    result.Add(imp);
+            }
+            return result;
+        }
+        public bool MembersAreDistinguishable()
+        {
+            foreach (NamedElement memb in this._member)
+                foreach (NamedElement other in this._member)
+                    if (other != memb && !memb.IsDistinguishableFrom(other, this))
+                        return false;
+            return true;
+        }
     }
 }
