@@ -1175,6 +1175,11 @@ namespace CalreVik.Mof2.Cmof.Serialization
                 current.Default = StringValue;
                 return true;
             }
+            else if (Object.ReferenceEquals(prop, _isComposite))
+            {
+                current.IsComposite = BooleanValue;
+                return true;
+            }
             else if (Object.ReferenceEquals(prop, _isDerived))
             {
                 current.IsDerived = BooleanValue;
@@ -2220,9 +2225,8 @@ namespace CalreVik.Mof2.Cmof.Serialization
         #endregion deserialization
 
         /// <summary>
-        /// Maps the current attribute value to a VisibilityKind. Because NameTable.Get returns null
-        /// for a string that was never added, an unknown literal reaches the exception as an empty
-        /// value rather than its text.
+        /// Maps the current attribute value to a VisibilityKind. NameTable.Get returns null for a
+        /// string that was never added, so the exception quotes the attribute's own text.
         /// </summary>
         private VisibilityKind GetVisibilityKindValue()
         {
@@ -2236,7 +2240,7 @@ namespace CalreVik.Mof2.Cmof.Serialization
                 return VisibilityKind.@public;
             }
             // Line and position are reported so that a bad literal can be found in the file.
-            throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", literal, XmlReader.LineNumber.ToString(), XmlReader.LinePosition.ToString()));
+            throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", XmlReader.Value, XmlReader.LineNumber.ToString(), XmlReader.LinePosition.ToString()));
         }
 
         /// <summary>
@@ -2848,10 +2852,10 @@ namespace CalreVik.Mof2.Cmof.Serialization
             // output.
             WritePropertyValue(_association, GetIdAndEnqueue(current.Association));
             WritePropertyValue(_default, current.Default);
-            // isComposite is written here but read by no handler in this class.
             WritePropertyValue(_isComposite, current.IsComposite, false);
             WritePropertyValue(_isDerived, current.IsDerived, false);
             WritePropertyValue(_isDerivedUnion, current.IsDerivedUnion, false);
+            WritePropertyValue(_isReadOnly, current.IsReadOnly, false);
             WritePropertyValue(_redefinedProperty, ConcatenateIds(current.RedefinedProperty));
             WritePropertyValue(_subsettedProperty, ConcatenateIds(current.SubsettedProperty));
         }
