@@ -89,6 +89,7 @@ namespace CalreVik.Xmi2
 			XmlWriterSettings settings = new XmlWriterSettings();
 			settings.Indent = true;
 			settings.IndentChars = "\t";
+			settings.Encoding = new System.Text.UTF8Encoding(false);
 			_queue = new Queue();
 			_written = new HashSet<object>(ReferenceEqualityComparer.Instance);
 			foreach (XmiSerializerBase serializer in _serializers)
