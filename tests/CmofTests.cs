@@ -1,0 +1,157 @@
+using System;
+using System.Collections;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using CalreVik.ExpertSystem;
+using CalreVik.Mof2.Cmof;
+using CalreVik.Xmi2;
+using Xunit;
+
+namespace CalreVik.Tests
+{
+	public class CmofTests
+	{
+		private static readonly string ModelPath = Path.Combine(AppContext.BaseDirectory, "data", "cmof-model.xmi");
+
+		private static SerializationDriver Driver()
+		{
+			SerializationDriver driver = new SerializationDriver();
+			driver.AddSerializer(new CalreVik.Mof2.Cmof.Serialization.Serializer());
+			return driver;
+		}
+
+		private static string TempXmi(string body)
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, "<xmi:XMI xmlns:xmi='http://schema.omg.org/spec/XMI/2.1' xmlns:cmof='http://schema.omg.org/spec/mof/2.0/cmof.xmi'>" + body + "</xmi:XMI>");
+			return path;
+		}
+
+		private static T Named<T>(IEnumerable set, string name) where T : NamedElement
+		{
+			return set.OfType<T>().Single(e => e.Name == name);
+		}
+
+		/// <summary>
+		/// Checks the model of data/cmof-model.xmi: names, owners, types and references.
+		/// </summary>
+		private static void AssertShop(IList model)
+		{
+			Package shop = Named<Package>(model, "Shop");
+			Package books = Named<Package>(shop.NestedPackage, "Books");
+			Assert.Same(shop, books.NestingPackage);
+			Class item = Named<Class>(shop.OwnedType, "Item");
+			Class order = Named<Class>(shop.OwnedType, "Order");
+			Class book = Named<Class>(books.OwnedType, "Book");
+			PrimitiveType str = Named<PrimitiveType>(shop.OwnedType, "String");
+			Enumeration status = Named<Enumeration>(shop.OwnedType, "Status");
+			Association assoc = Named<Association>(shop.OwnedType, "A_order_items");
+			Assert.Equal("Shop::Books::Book", book.QualifiedName);
+			Assert.Same(item, Assert.Single(book.SuperClass));
+			Assert.True(((Classifier)book).ConformsTo(item));
+			Assert.True(item.IsAbstract);
+			Assert.Equal(new[] { "open", "closed" }, status.OwnedLiteral.Cast<EnumerationLiteral>().Select(l => l.Name));
+			Assert.All(status.OwnedLiteral.Cast<EnumerationLiteral>(), l => Assert.Same(status, l.Enumeration));
+
+			Property title = Named<Property>(item.OwnedAttribute, "title");
+			Assert.Same(str, title.Type);
+			Assert.True(title.IsReadOnly);
+			Property orderStatus = Named<Property>(order.OwnedAttribute, "status");
+			Assert.Same(status, orderStatus.Type);
+			Assert.Same(order, orderStatus.Class);
+			Property items = Named<Property>(order.OwnedAttribute, "items");
+			Assert.Same(item, items.Type);
+			Assert.Equal(0u, items.Lower);
+			Assert.True(items.Upper.IsInfinity);
+			Assert.True(items.IsOrdered && items.IsComposite && items.IsMultivalued);
+			Assert.Same(assoc, items.Association);
+
+			Property end = (Property)Assert.Single(assoc.OwnedEnd);
+			Assert.Same(assoc, end.OwningAssociation);
+			Assert.Same(order, end.Type);
+			Assert.Equal(2, assoc.MemberEnd.Cast<object>().Distinct().Count());
+			Assert.Contains(items, assoc.MemberEnd.Cast<object>());
+
+			Operation close = Named<Operation>(order.OwnedOperation, "close");
+			Assert.Same(order, close.Class);
+			Assert.Same(status, close.Type);
+			Parameter[] parameters = close.OwnedParameter.Cast<Parameter>().ToArray();
+			Assert.Equal(new[] { "item", "note" }, parameters.Select(p => p.Name));
+			Assert.All(parameters, p => Assert.Same(close, p.Operation));
+			Assert.Same(item, parameters[0].Type);
+			Assert.Equal(0u, parameters[1].Lower);
+		}
+
+		[Fact]
+		public void ModelProviderReadsTheModel()
+		{
+			StringDictionary parameters = new StringDictionary();
+			parameters.Add("serializedModelPath", ModelPath);
+			IList model = (IList)((IModelProvider)new ModelProvider()).GetModel(parameters);
+			AssertShop(model);
+		}
+
+		[Fact]
+		public void WrittenModelReadsBackTheSame()
+		{
+			string path = Path.GetTempFileName();
+			Driver().Serialize(path, Driver().Deserialize(ModelPath));
+			AssertShop(Driver().Deserialize(path));
+		}
+
+		[Fact]
+		public void ObjectOnlyReferencedIsWrittenToo()
+		{
+			Package shop = (Package)Driver().Deserialize(ModelPath)[0];
+			string path = Path.GetTempFileName();
+			Driver().Serialize(path, shop.NestedPackage);
+			IList model = Driver().Deserialize(path);
+			Class book = Named<Class>(Named<Package>(model, "Books").OwnedType, "Book");
+			Class item = Named<Class>(model, "Item");
+			Assert.Same(item, Assert.Single(book.SuperClass));
+			Assert.Same(Named<PrimitiveType>(model, "String"), Named<Property>(item.OwnedAttribute, "title").Type);
+		}
+
+		[Fact]
+		public void UnknownElementIsWarnedAndSkipped()
+		{
+			string path = TempXmi("<xmi:Documentation/><cmof:Widget xmi:id='w'/>"
+				+ "<cmof:Package xmi:id='p' name='P'><ownedType xmi:type='cmof:Class' xmi:id='c' name='C'><bogus/></ownedType></cmof:Package>");
+			TextWriter console = Console.Out;
+			StringWriter output = new StringWriter();
+			Console.SetOut(output);
+			IList model;
+			try
+			{
+				model = Driver().Deserialize(path);
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+			Assert.Contains("element Widget at line 1", output.ToString());
+			Assert.Contains("element bogus couldn't be deserialized", output.ToString());
+			Assert.Equal("C", Named<Class>(((Package)Assert.Single(model)).OwnedType, "C").Name);
+		}
+
+		[Fact]
+		public void BadEnumerationLiteralFails()
+		{
+			string path = TempXmi("<cmof:Package xmi:id='p' name='P'><packageImport xmi:type='cmof:PackageImport' xmi:id='i' importedPackage='p' visibility='bogus'/></cmof:Package>");
+			ApplicationException e = Assert.Throws<ApplicationException>(() => Driver().Deserialize(path));
+			Assert.StartsWith("Unexpected enumeration literal: 'bogus' at line 1", e.Message);
+		}
+
+		[Fact]
+		public void EngineRunsATaskOnACmofModel()
+		{
+			XmlDocument task = new XmlDocument();
+			task.LoadXml("<task><inputModelProvider><dll>" + typeof(ModelProvider).Assembly.Location + "</dll>"
+				+ "<fullClassName>CalreVik.Mof2.Cmof.ModelProvider</fullClassName><parameters><param name='serializedModelPath' value='" + ModelPath + "'/></parameters></inputModelProvider>"
+				+ "<expertSystem><dll>" + typeof(Expert).Assembly.Location + "</dll><fullClassName>CalreVik.ExpertSystem.Expert</fullClassName></expertSystem></task>");
+			Assert.Null(new Engine().ExecuteXmlTask(task));
+		}
+	}
+}
