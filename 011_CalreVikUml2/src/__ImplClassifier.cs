@@ -255,6 +255,107 @@ namespace CalreVik.Uml2
       {
          return false;
       }
+
+      /// <summary>
+      /// True when other is this classifier or one of its ancestors; null conforms to nothing.
+      /// </summary>
+      public bool ConformsTo(Classifier other)
+      {
+         return other == this || AllParents().Contains(other);
+      }
+
+      public bool IsRedefinitionContextValid(RedefinableElement redefinable)
+      {
+         return __ImplRedefinableElement.IsRedefinitionContextValid(this, redefinable);
+      }
+
+      /// <summary>
+      /// Derived on each read from the parents' inheritable members.
+      /// </summary>
+      public BasicSet InheritedMember
+      {
+         get
+         {
+            BasicSet inhs = CalreVik.Mof2.Collections.Create.BasicSet();
+            foreach (Classifier parent in Parents())
+            {
+               inhs.AddRange(parent.InheritableMembers(this));
+            }
+            return Inherit(inhs);
+         }
+      }
+
+      /// <summary>
+      /// The features among the owned and inherited members.
+      /// </summary>
+      public BasicSet AllFeatures()
+      {
+         BasicSet features = CalreVik.Mof2.Collections.Create.BasicSet();
+         foreach (object member in this.Member)
+         {
+            if (member is Feature && !features.Contains(member)) features.Add(member);
+         }
+         foreach (object member in InheritedMember)
+         {
+            if (member is Feature && !features.Contains(member)) features.Add(member);
+         }
+         return features;
+      }
+
+      /// <summary>
+      /// The general classifiers of the generalizations, direct or indirect.
+      /// </summary>
+      public BasicSet AllParents()
+      {
+         BasicSet parents = Parents();
+         foreach (Classifier parent in Parents())
+         {
+            parents.AddRange(parent.AllParents());
+         }
+         return parents;
+      }
+
+      public BasicSet Inherit(BasicSet inhs)
+      {
+         return inhs;
+      }
+
+      /// <summary>
+      /// The members of this classifier that c, a specialization of it, can see.
+      /// </summary>
+      public BasicSet InheritableMembers(Classifier c)
+      {
+         BasicSet members = CalreVik.Mof2.Collections.Create.BasicSet();
+         foreach (NamedElement member in this.Member)
+         {
+            if (c.HasVisibilityOf(member) && !members.Contains(member)) members.Add(member);
+         }
+         return members;
+      }
+
+      /// <summary>
+      /// A classifier may specialize classifiers of its own metaclass or a more general one.
+      /// </summary>
+      public bool MaySpecializeType(Classifier c)
+      {
+         return c.GetType().IsInstanceOfType(this);
+      }
+
+      /// <summary>
+      /// The general classifiers of this classifier's own generalizations.
+      /// </summary>
+      public BasicSet Parents()
+      {
+         BasicSet parents = CalreVik.Mof2.Collections.Create.BasicSet();
+         foreach (Generalization generalization in this.Generalization)
+         {
+            if (generalization.General != null && !parents.Contains(generalization.General))
+            {
+               parents.Add(generalization.General);
+            }
+         }
+         return parents;
+      }
       
       protected override void DeleteAllReferencesToOnly(object element)
       {

@@ -88,9 +88,16 @@ namespace CalreVik.Uml2
         #endregion
 
         #region Operations
+        /// <summary>
+        /// The alias when one is given, otherwise the imported element's name.
+        /// </summary>
         public string GetName()
         {
-            throw new NotImplementedException();
+            if (_alias != null && _alias.Length > 0)
+            {
+                return _alias;
+            }
+            return ImportedElement != null ? ImportedElement.Name : null;
         }
         #endregion
         internal static void CloneProperties(ElementImport original, ElementImport clone)

@@ -125,6 +125,44 @@ namespace CalreVik.Uml2
 			
 		}
 
+		// from MultiplicityElement
+		public uint LowerBound()
+		{
+			return _lower;
+		}
+
+		// from MultiplicityElement
+		public UnlimitedNatural UpperBound()
+		{
+			return _upper;
+		}
+
+		// from MultiplicityElement
+		public bool IncludesCardinality( int C )
+		{
+			return IncludesCardinality(this, C);
+		}
+
+		// from MultiplicityElement
+		public bool IncludesMultiplicity( MultiplicityElement M )
+		{
+			return IncludesMultiplicity(this, M);
+		}
+
+		/// <summary>
+		/// Shared with the multiplicity elements that do not derive from this class. A negative
+		/// cardinality is never included.
+		/// </summary>
+		internal static bool IncludesCardinality( MultiplicityElement element, int C )
+		{
+			return C >= 0 && element.LowerBound() <= C && element.UpperBound() >= (uint)C;
+		}
+
+		internal static bool IncludesMultiplicity( MultiplicityElement element, MultiplicityElement M )
+		{
+			return element.LowerBound() <= M.LowerBound() && element.UpperBound() >= M.UpperBound();
+		}
+
 		#region Serialization
 		protected override void SerializeAttributes( CalreVik.Uml2.Serialization.Serializer serializer )
 		{
@@ -137,7 +175,7 @@ namespace CalreVik.Uml2
 			// The lower bound defaults to 1, so a lower of 0 is written as "lower" and a missing
 			// attribute reads as 1.
 			if (_lower != 1)
-				serializer.WritePropertyValue("lower", _lower);
+				serializer.WritePropertyValue("lower", _lower, 1u);
 			// The upper bound is written as text through UnlimitedNatural.ToString, and only when
 			// it is not 1.
 			if (_upper != 1)

@@ -120,9 +120,21 @@ namespace CalreVik.Uml2
 			}
 		}
 		
+		/// <summary>
+		/// Elements of unrelated kinds are always distinguishable; otherwise they must not share a
+		/// name in ns.
+		/// </summary>
 		public bool IsDistinguishableFrom(NamedElement n, Namespace ns)
 		{
-			throw new NotImplementedException();
+			if (!GetType().IsInstanceOfType(n) && !n.GetType().IsInstanceOfType(this))
+				return true;
+			BasicSet names = ns.GetNamesOfMember(n);
+			foreach (object name in ns.GetNamesOfMember(this))
+			{
+				if (names.Contains(name))
+					return false;
+			}
+			return true;
 		}
 		
 		public string Separator()
@@ -163,9 +175,9 @@ namespace CalreVik.Uml2
 				serializer.WritePropertyValue("name", _name);
 			}
 			
-			// Visibility is written only when it differs from None, using the enum member's name
-			// as text.
-			if (_visibility != VisibilityKind.None)
+			// Visibility is written only when it differs from the default, public, using the enum
+			// member's name as text.
+			if (_visibility != VisibilityKind.@public)
 			{
 				serializer.WritePropertyValue("visibility", _visibility.ToString());
 			}

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using Uml = CalreVik.Uml2;
 using CalreVik.Mof2.Collections;
@@ -328,6 +329,45 @@ namespace CalreVik.Uml2
                 }
                 return _subsettedProperty;
             }
+        }
+
+        // Opposite
+        /// <summary>
+        /// The other end of a binary association; null when this is not an end of one.
+        /// </summary>
+        public Property Opposite
+        {
+            get
+            {
+                if (_association == null || _association.MemberEnd.Count != 2)
+                    return null;
+                foreach (Property end in _association.MemberEnd)
+                {
+                    if (end != this)
+                        return end;
+                }
+                return null;
+            }
+        }
+
+        //
+        // Implementation of Operations
+        //
+
+        /// <summary>
+        /// For an association end, the types of the other ends; otherwise the featuring
+        /// classifiers.
+        /// </summary>
+        public BasicSet SubsettingContext()
+        {
+            BasicSet context = CalreVik.Mof2.Collections.Create.BasicSet();
+            IEnumerable candidates = (_association != null) ? (IEnumerable)_association.EndType : FeaturingClassifier;
+            foreach (object classifier in candidates)
+            {
+                if (classifier != null && (_association == null || classifier != Type) && !context.Contains(classifier))
+                    context.Add(classifier);
+            }
+            return context;
         }
 
         //

@@ -63,6 +63,30 @@ namespace CalreVik.Uml2
          return false;
       }
 
+      public bool IsRedefinitionContextValid(RedefinableElement redefinable)
+      {
+         return IsRedefinitionContextValid(this, redefinable);
+      }
+
+      /// <summary>
+      /// True when a classifier among the element's redefinition contexts has one of redefinable's
+      /// contexts among its ancestors. Shared with classifiers, which do not derive from this class.
+      /// </summary>
+      internal static bool IsRedefinitionContextValid(RedefinableElement element, RedefinableElement redefinable)
+      {
+         foreach (object context in element.RedefinitionContext)
+         {
+            Classifier classifier = context as Classifier;
+            if (classifier == null) continue;
+            BasicSet parents = classifier.AllParents();
+            foreach (object redefinedContext in redefinable.RedefinitionContext)
+            {
+               if (parents.Contains(redefinedContext)) return true;
+            }
+         }
+         return false;
+      }
+
 
       // SERIALIZATION
       

@@ -147,6 +147,26 @@ namespace CalreVik.Uml2
             return Upper > 1u;
         }
 
+        public uint LowerBound()
+        {
+            return _lower;
+        }
+
+        public UnlimitedNatural UpperBound()
+        {
+            return _upper;
+        }
+
+        public bool IncludesCardinality(int C)
+        {
+            return __ImplMultiplicityElement.IncludesCardinality(this, C);
+        }
+
+        public bool IncludesMultiplicity(MultiplicityElement M)
+        {
+            return __ImplMultiplicityElement.IncludesMultiplicity(this, M);
+        }
+
         //
         // Implementation of Helper Functions
         //
@@ -179,7 +199,7 @@ namespace CalreVik.Uml2
             // Lower.
             if (_lower != 1)
             {
-                serializer.WritePropertyValue("lower", _lower);
+                serializer.WritePropertyValue("lower", _lower, 1u);
             }
             // Upper.
             if (_upper != 1)

@@ -115,6 +115,30 @@ namespace CalreVik.Uml2
                 return this._packageImport;
             }
         }
+        public CalreVik.Mof2.Collections.BasicSet ImportedMember
+        {
+            get
+            {
+                return __ImplNamespace.ImportedMemberOf(this);
+            }
+        }
+        // The namespace queries are shared with __ImplNamespace.
+        public CalreVik.Mof2.Collections.BasicSet ExcludeCollisions(CalreVik.Mof2.Collections.BasicSet imps)
+        {
+            return __ImplNamespace.ExcludeCollisions(this, imps);
+        }
+        public CalreVik.Mof2.Collections.BasicSet GetNamesOfMember(NamedElement element)
+        {
+            return __ImplNamespace.GetNamesOfMember(this, element);
+        }
+        public CalreVik.Mof2.Collections.BasicSet ImportMembers(CalreVik.Mof2.Collections.BasicSet imps)
+        {
+            return __ImplNamespace.ImportMembers(this, imps);
+        }
+        public bool MembersAreDistinguishable()
+        {
+            return __ImplNamespace.MembersAreDistinguishable(this);
+        }
         public CalreVik.Mof2.Collections.MixedSet EdgeContents
         {
             get

@@ -473,11 +473,22 @@ namespace CalreVik.Uml2
 
         MixedSet NestedClassifier { get; }
 
+        /// <summary>
+        /// Redefines StructuredClassifier.OwnedAttribute; the implementation forwards that member
+        /// here.
+        /// </summary>
+        MixedSet OwnedAttribute { get; }
+
         MixedSet OwnedOperation { get; }
 
         MixedSet OwnedReception { get; }
 
         MixedSet SuperClass { get; }
+
+        /// <summary>
+        /// Redefines Classifier.Inherit; the implementation forwards that member here.
+        /// </summary>
+        BasicSet Inherit(BasicSet inhs);
 
     }
 
