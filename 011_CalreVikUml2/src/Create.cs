@@ -10,6 +10,10 @@ namespace CalreVik.Uml2
 		/// are meant to be used.
 		/// </summary>
 		private Create() {}
+		// The model classes name the collection factory unqualified from inside this namespace,
+		// where this class hides it, so these hand the calls on.
+		internal static CalreVik.Mof2.Collections.MixedSet MixedSet() { return CalreVik.Mof2.Collections.Create.MixedSet(); }
+		internal static CalreVik.Mof2.Collections.UnionSet UnionSet() { return CalreVik.Mof2.Collections.Create.UnionSet(); }
 		/// <summary>
 		/// Each method returns a new, unowned element whose collections are created lazily, so
 		/// nothing is shared between two calls.
