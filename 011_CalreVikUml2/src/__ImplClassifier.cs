@@ -321,12 +321,16 @@ namespace CalreVik.Uml2
       }
 
       /// <summary>
-      /// The members of this classifier that c, a specialization of it, can see.
+      /// The members, owned and inherited, of this classifier that c, a specialization of it, can see.
       /// </summary>
       public BasicSet InheritableMembers(Classifier c)
       {
          BasicSet members = CalreVik.Mof2.Collections.Create.BasicSet();
          foreach (NamedElement member in this.Member)
+         {
+            if (c.HasVisibilityOf(member) && !members.Contains(member)) members.Add(member);
+         }
+         foreach (NamedElement member in InheritedMember)
          {
             if (c.HasVisibilityOf(member) && !members.Contains(member)) members.Add(member);
          }
@@ -338,7 +342,7 @@ namespace CalreVik.Uml2
       /// </summary>
       public bool MaySpecializeType(Classifier c)
       {
-         return c.GetType().IsInstanceOfType(this);
+         return IsKindOf(this, c);
       }
 
       /// <summary>

@@ -126,7 +126,7 @@ namespace CalreVik.Uml2
 		/// </summary>
 		public bool IsDistinguishableFrom(NamedElement n, Namespace ns)
 		{
-			if (!GetType().IsInstanceOfType(n) && !n.GetType().IsInstanceOfType(this))
+			if (!IsKindOf(n, this) && !IsKindOf(this, n))
 				return true;
 			BasicSet names = ns.GetNamesOfMember(n);
 			foreach (object name in ns.GetNamesOfMember(this))
@@ -134,6 +134,17 @@ namespace CalreVik.Uml2
 				if (names.Contains(name))
 					return false;
 			}
+			return true;
+		}
+		
+		/// <summary>
+		/// Kinds are compared by their metaclass interfaces, as an association class derives from
+		/// the class implementation only.
+		/// </summary>
+		internal static bool IsKindOf(object element, object kind)
+		{
+			foreach (System.Type metaclass in kind.GetType().GetInterfaces())
+				if (!metaclass.IsInstanceOfType(element)) return false;
 			return true;
 		}
 		

@@ -337,10 +337,10 @@ namespace CalreVik.Uml2
 		/// </summary>
 		protected override void SetOwner( Element owner )
 		{
-			if (_class != null)
-				_class.Value = owner as Class;
-			if (_datatype != null)
-				_datatype.Value = owner as DataType;
+			if (_class != null || owner is Class)
+				Class = owner as Class;
+			if (_datatype != null || owner is DataType)
+				Datatype = owner as DataType;
 			base.SetOwner( owner );
 		}
 
