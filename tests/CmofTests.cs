@@ -11,6 +11,7 @@ using Xunit;
 
 namespace CalreVik.Tests
 {
+	[Collection("Console")]
 	public class CmofTests
 	{
 		private static readonly string ModelPath = Path.Combine(AppContext.BaseDirectory, "data", "cmof-model.xmi");
