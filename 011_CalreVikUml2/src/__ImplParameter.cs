@@ -209,7 +209,7 @@ namespace CalreVik.Uml2
 		#region Serialization
 		/// <summary>
 		/// Only values that differ from the defaults are written. The operation is written as a
-		/// reference because reading an owned parameter does not set it.
+		/// reference too.
 		/// </summary>
 		protected override void SerializeAttributes( CalreVik.Uml2.Serialization.Serializer serializer )
 		{

@@ -3804,6 +3804,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				CalreVik.Uml2.Parameter val = (CalreVik.Uml2.Parameter) IdentifyAndDeserializeElement(_umlNs, _parameterType);
 				((System.Collections.IList) current.OwnedParameter).Add(val);
+				val.Owner = current;
 			}
 			else
 			{
@@ -4035,11 +4036,13 @@ namespace CalreVik.Uml2.Serialization
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
 				((System.Collections.IList) current.OwnedAttribute).Add(val);
+				val.Interface = current;
 			}
 			else if (ReferenceEquals(prop, _ownedOperation))
 			{
 				CalreVik.Uml2.Operation val = (CalreVik.Uml2.Operation) IdentifyAndDeserializeElement(_umlNs, _operationType);
 				((System.Collections.IList) current.OwnedOperation).Add(val);
+				val.Owner = current;
 			}
 			else
 			{
@@ -4282,9 +4285,9 @@ namespace CalreVik.Uml2.Serialization
 			{
 				return CalreVik.Uml2.AggregationKind.composite;
 			}
-			// The message includes line and position so a malformed document can be located. The
-			// enumeration name shows as empty when Get returned null.
-			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", enumName, XmlReader.LineNumber, XmlReader.LinePosition));
+			// The message quotes the attribute's own text, as Get returns null for a string never
+			// added, and includes line and position so a malformed document can be located.
+			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", XmlReader.Value, XmlReader.LineNumber, XmlReader.LinePosition));
 		}
 		private CalreVik.Uml2.ConnectorKind GetConnectorKind()
 		{
@@ -4297,7 +4300,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				return CalreVik.Uml2.ConnectorKind.delegation;
 			}
-			throw new ApplicationException(string.Format("Unexpected connector kind: '{0}' at line {1} position {2}.", enumName, XmlReader.LineNumber, XmlReader.LinePosition));
+			throw new ApplicationException(string.Format("Unexpected connector kind: '{0}' at line {1} position {2}.", XmlReader.Value, XmlReader.LineNumber, XmlReader.LinePosition));
 		}
 		private CalreVik.Uml2.ParameterDirectionKind GetParameterDirectionKind()
 		{
@@ -4318,7 +4321,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				return CalreVik.Uml2.ParameterDirectionKind.@return;
 			}
-			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", enumName, XmlReader.LineNumber, XmlReader.LinePosition));
+			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", XmlReader.Value, XmlReader.LineNumber, XmlReader.LinePosition));
 		}
 		/// <summary>
 		/// Four visibility literals are accepted. Anything else throws with the reader position.
@@ -4342,7 +4345,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				return CalreVik.Uml2.VisibilityKind.package;
 			}
-			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", value, XmlReader.LineNumber, XmlReader.LinePosition));
+			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", XmlReader.Value, XmlReader.LineNumber, XmlReader.LinePosition));
 		}
 		/// <summary>
 		/// Completion compares both type names and property names, so InitDeserialization must run
