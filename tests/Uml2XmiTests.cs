@@ -133,6 +133,29 @@ namespace CalreVik.Tests
 			Assert.Null(new Engine().ExecuteXmlTask(task));
 		}
 
+		[Fact]
+		public void FlagsAndDefaultsAreWrittenAndReadBack()
+		{
+			string path = TempXmi("<uml:Package xmi:id='p' name='P'>"
+				+ "<ownedType xmi:type='uml:Class' xmi:id='c' name='C' isActive='true'>"
+				+ "<ownedAttribute xmi:id='a' name='a' type='c' isReadOnly='true' isComposite='true' aggregation='composite'/>"
+				+ "<ownedOperation xmi:id='o' name='o' isAbstract='true'><ownedParameter xmi:id='x' name='x' type='c' default='none'/></ownedOperation></ownedType>"
+				+ "<ownedType xmi:type='uml:Interface' xmi:id='i' name='I' isLeaf='true'/>"
+				+ "<ownedType xmi:type='uml:Enumeration' xmi:id='e' name='E' isLeaf='true' isAbstract='true'/></uml:Package>");
+			string written = Path.GetTempFileName();
+			Driver().Serialize(written, Driver().Deserialize(path));
+			Package p = (Package)Assert.Single(Driver().Deserialize(written));
+			Class c = Named<Class>(p.OwnedType, "C");
+			Property a = Named<Property>(c.OwnedAttribute, "a");
+			Operation o = Named<Operation>(c.OwnedOperation, "o");
+			Assert.True(c.IsActive && a.IsReadOnly && a.IsComposite && o.IsAbstract);
+			Assert.Equal(AggregationKind.composite, a.Aggregation);
+			Assert.Equal("none", Named<Parameter>(o.OwnedParameter, "x").Default);
+			Assert.True(Named<Interface>(p.OwnedType, "I").IsLeaf);
+			Enumeration e = Named<Enumeration>(p.OwnedType, "E");
+			Assert.True(e.IsLeaf && e.IsAbstract);
+		}
+
 		private static string TempXmi(string body)
 		{
 			string path = Path.GetTempFileName();

@@ -208,6 +208,11 @@ namespace CalreVik.Uml2
                 // rather than a number.
                 serializer.WritePropertyValue("upper", _upper.ToString());
             }
+            // IsReadOnly.
+            if (_isReadOnly)
+            {
+                serializer.WritePropertyValue("isReadOnly", true);
+            }
             // Type.
             if (_type != null)
             {

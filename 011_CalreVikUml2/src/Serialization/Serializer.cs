@@ -108,6 +108,7 @@ namespace CalreVik.Uml2.Serialization
 		private string _includeType;
 		private string _interfaceType;
 		private string _isAbstract;
+		private string _isActive;
 		private string _isBehavior;
 		private string _isComposite;
 		private string _isDerived;
@@ -620,6 +621,7 @@ namespace CalreVik.Uml2.Serialization
 					if (!Set_ClassifierAttribute(current, prop) &&
 						!Set_TypeAttribute(current, prop) &&
 						!Set_NamespaceAttribute(current, prop) &&
+						!Set_RedefinableElementAttribute(current, prop) &&
 						!Set_NamedElementAttribute(current, prop)) {
 						Set_ElementAttribute(current, prop);
 					}
@@ -690,7 +692,9 @@ namespace CalreVik.Uml2.Serialization
 				{
 					if (!Set_EnumerationAttribute(current, prop) &&
 						!Set_DataTypeAttribute(current, prop) &&
+						!Set_ClassifierAttribute(current, prop) &&
 						!Set_TypeAttribute(current, prop) &&
+						!Set_RedefinableElementAttribute(current, prop) &&
 						!Set_PackageableElementAttribute(current, prop) &&
 						!Set_NamedElementAttribute(current, prop)) {
 						Set_ElementAttribute(current, prop);
@@ -1049,12 +1053,13 @@ namespace CalreVik.Uml2.Serialization
 				prop = XmlReader.LocalName;
 				if (ReferenceEquals(ns, string.Empty) || ReferenceEquals(ns, _umlNs))
 				{
-					// Interface, Classifier, Type, Namespace and NamedElement are tried in that
-					// order. redefinedInterface is the only setter specific to Interface.
+					// Interface, Classifier, Type, Namespace, RedefinableElement and NamedElement are
+					// tried in that order. redefinedInterface is the only setter specific to Interface.
 					if (!Set_InterfaceAttribute(current, prop) &&
 						!Set_ClassifierAttribute(current, prop) &&
 						!Set_TypeAttribute(current, prop) &&
 						!Set_NamespaceAttribute(current, prop) &&
+						!Set_RedefinableElementAttribute(current, prop) &&
 						!Set_NamedElementAttribute(current, prop)) {
 						Set_ElementAttribute(current, prop);
 					}
@@ -1420,6 +1425,7 @@ namespace CalreVik.Uml2.Serialization
 						!Set_ClassifierAttribute(current, prop) &&
 						!Set_TypeAttribute(current, prop) &&
 						!Set_NamespaceAttribute(current, prop) &&
+						!Set_RedefinableElementAttribute(current, prop) &&
 						!Set_NamedElementAttribute(current, prop)) {
 						Set_ElementAttribute(current, prop);
 					}
@@ -1734,6 +1740,11 @@ namespace CalreVik.Uml2.Serialization
 		}
 		private bool Set_BehavioralFeatureAttribute(CalreVik.Uml2.BehavioralFeature current, string prop)
 		{
+			if (ReferenceEquals(prop, _isAbstract))
+			{
+				current.IsAbstract = BooleanValue;
+				return true;
+			}
 			if (ReferenceEquals(prop, _ownedParameter))
 			{
 				object[] oarr = ObjectArrayValue;
@@ -1759,6 +1770,11 @@ namespace CalreVik.Uml2.Serialization
 		}
 		private bool Set_ClassAttribute(CalreVik.Uml2.Class current, string prop)
 		{
+			if (ReferenceEquals(prop, _isActive))
+			{
+				current.IsActive = BooleanValue;
+				return true;
+			}
 			if (ReferenceEquals(prop, _superClass))
 			{
 				object[] oarr = ObjectArrayValue;
@@ -2215,6 +2231,11 @@ namespace CalreVik.Uml2.Serialization
 				current.Direction = GetParameterDirectionKind();
 				return true;
 			}
+			if (ReferenceEquals(prop, _default))
+			{
+				current.Default = StringValue;
+				return true;
+			}
 			if (ReferenceEquals(prop, _operation))
 			{
 				current.Operation = (CalreVik.Uml2.Operation) ObjectValue;
@@ -2255,6 +2276,11 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _default))
 			{
 				current.Default = StringValue;
+				return true;
+			}
+			if (ReferenceEquals(prop, _isComposite))
+			{
+				current.IsComposite = BooleanValue;
 				return true;
 			}
 			if (ReferenceEquals(prop, _isDerived))
@@ -4379,6 +4405,7 @@ namespace CalreVik.Uml2.Serialization
 			_in = NT.Add("in");
 			_inout = NT.Add("inout");
 			_isAbstract = NT.Add("isAbstract");
+			_isActive = NT.Add("isActive");
 			_isBehavior = NT.Add("isBehavior");
 			_isComposite = NT.Add("isComposite");
 			_isDerived = NT.Add("isDerived");
