@@ -22,6 +22,13 @@ namespace CalreVik.Tests
 			return driver;
 		}
 
+		private static string TempXmi(string body)
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, "<xmi:XMI xmlns:xmi='http://schema.omg.org/spec/XMI/2.1' xmlns:uml='http://schema.omg.org/spec/uml/2.0/uml.xmi'>" + body + "</xmi:XMI>");
+			return path;
+		}
+
 		private static T Named<T>(IEnumerable set, string name) where T : NamedElement
 		{
 			return set.OfType<T>().Single(e => e.Name == name);
@@ -104,9 +111,11 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
-		public void ReadsTheExampleModel()
+		public void ModelProviderReadsTheModel()
 		{
-			AssertLibrary(Driver().Deserialize(ModelPath));
+			StringDictionary parameters = new StringDictionary();
+			parameters.Add("serializedModelPath", ModelPath);
+			AssertLibrary((IList)((IModelProvider)new ModelProvider()).GetModel(parameters));
 		}
 
 		[Fact]
@@ -118,14 +127,6 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
-		public void ModelProviderReadsTheModel()
-		{
-			StringDictionary parameters = new StringDictionary();
-			parameters.Add("serializedModelPath", ModelPath);
-			AssertLibrary((IList)((IModelProvider)new ModelProvider()).GetModel(parameters));
-		}
-
-		[Fact]
 		public void EngineRunsATaskOnAUmlModel()
 		{
 			XmlDocument task = new XmlDocument();
@@ -134,13 +135,13 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
-		public void FlagsAndDefaultsAreWrittenAndReadBack()
+		public void FlagsDefaultsAndInterfaceAttributesAreWrittenAndReadBack()
 		{
 			string path = TempXmi("<uml:Package xmi:id='p' name='P'>"
 				+ "<ownedType xmi:type='uml:Class' xmi:id='c' name='C' isActive='true'>"
 				+ "<ownedAttribute xmi:id='a' name='a' type='c' isReadOnly='true' isComposite='true' aggregation='composite'/>"
 				+ "<ownedOperation xmi:id='o' name='o' isAbstract='true'><ownedParameter xmi:id='x' name='x' type='c' default='none'/></ownedOperation></ownedType>"
-				+ "<ownedType xmi:type='uml:Interface' xmi:id='i' name='I' isLeaf='true'/>"
+				+ "<ownedType xmi:type='uml:Interface' xmi:id='i' name='I' isLeaf='true'><ownedAttribute xmi:id='ia' name='ia' type='c'/></ownedType>"
 				+ "<ownedType xmi:type='uml:Enumeration' xmi:id='e' name='E' isLeaf='true' isAbstract='true'/></uml:Package>");
 			string written = Path.GetTempFileName();
 			Driver().Serialize(written, Driver().Deserialize(path));
@@ -151,16 +152,11 @@ namespace CalreVik.Tests
 			Assert.True(c.IsActive && a.IsReadOnly && a.IsComposite && o.IsAbstract);
 			Assert.Equal(AggregationKind.composite, a.Aggregation);
 			Assert.Equal("none", Named<Parameter>(o.OwnedParameter, "x").Default);
-			Assert.True(Named<Interface>(p.OwnedType, "I").IsLeaf);
+			Interface i = Named<Interface>(p.OwnedType, "I");
+			Assert.True(i.IsLeaf);
+			Assert.Equal("P::I::ia", Named<Property>(i.OwnedAttribute, "ia").QualifiedName);
 			Enumeration e = Named<Enumeration>(p.OwnedType, "E");
 			Assert.True(e.IsLeaf && e.IsAbstract);
-		}
-
-		private static string TempXmi(string body)
-		{
-			string path = Path.GetTempFileName();
-			File.WriteAllText(path, "<xmi:XMI xmlns:xmi='http://schema.omg.org/spec/XMI/2.1' xmlns:uml='http://schema.omg.org/spec/uml/2.0/uml.xmi'>" + body + "</xmi:XMI>");
-			return path;
 		}
 
 		[Fact]
