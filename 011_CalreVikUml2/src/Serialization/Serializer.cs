@@ -108,6 +108,7 @@ namespace CalreVik.Uml2.Serialization
 		private string _includeType;
 		private string _interfaceType;
 		private string _isAbstract;
+		private string _isActive;
 		private string _isBehavior;
 		private string _isComposite;
 		private string _isDerived;
@@ -620,6 +621,7 @@ namespace CalreVik.Uml2.Serialization
 					if (!Set_ClassifierAttribute(current, prop) &&
 						!Set_TypeAttribute(current, prop) &&
 						!Set_NamespaceAttribute(current, prop) &&
+						!Set_RedefinableElementAttribute(current, prop) &&
 						!Set_NamedElementAttribute(current, prop)) {
 						Set_ElementAttribute(current, prop);
 					}
@@ -690,7 +692,9 @@ namespace CalreVik.Uml2.Serialization
 				{
 					if (!Set_EnumerationAttribute(current, prop) &&
 						!Set_DataTypeAttribute(current, prop) &&
+						!Set_ClassifierAttribute(current, prop) &&
 						!Set_TypeAttribute(current, prop) &&
+						!Set_RedefinableElementAttribute(current, prop) &&
 						!Set_PackageableElementAttribute(current, prop) &&
 						!Set_NamedElementAttribute(current, prop)) {
 						Set_ElementAttribute(current, prop);
@@ -1049,12 +1053,13 @@ namespace CalreVik.Uml2.Serialization
 				prop = XmlReader.LocalName;
 				if (ReferenceEquals(ns, string.Empty) || ReferenceEquals(ns, _umlNs))
 				{
-					// Interface, Classifier, Type, Namespace and NamedElement are tried in that
-					// order. redefinedInterface is the only setter specific to Interface.
+					// Interface, Classifier, Type, Namespace, RedefinableElement and NamedElement are
+					// tried in that order. redefinedInterface is the only setter specific to Interface.
 					if (!Set_InterfaceAttribute(current, prop) &&
 						!Set_ClassifierAttribute(current, prop) &&
 						!Set_TypeAttribute(current, prop) &&
 						!Set_NamespaceAttribute(current, prop) &&
+						!Set_RedefinableElementAttribute(current, prop) &&
 						!Set_NamedElementAttribute(current, prop)) {
 						Set_ElementAttribute(current, prop);
 					}
@@ -1420,6 +1425,7 @@ namespace CalreVik.Uml2.Serialization
 						!Set_ClassifierAttribute(current, prop) &&
 						!Set_TypeAttribute(current, prop) &&
 						!Set_NamespaceAttribute(current, prop) &&
+						!Set_RedefinableElementAttribute(current, prop) &&
 						!Set_NamedElementAttribute(current, prop)) {
 						Set_ElementAttribute(current, prop);
 					}
@@ -1734,6 +1740,11 @@ namespace CalreVik.Uml2.Serialization
 		}
 		private bool Set_BehavioralFeatureAttribute(CalreVik.Uml2.BehavioralFeature current, string prop)
 		{
+			if (ReferenceEquals(prop, _isAbstract))
+			{
+				current.IsAbstract = BooleanValue;
+				return true;
+			}
 			if (ReferenceEquals(prop, _ownedParameter))
 			{
 				object[] oarr = ObjectArrayValue;
@@ -1759,6 +1770,11 @@ namespace CalreVik.Uml2.Serialization
 		}
 		private bool Set_ClassAttribute(CalreVik.Uml2.Class current, string prop)
 		{
+			if (ReferenceEquals(prop, _isActive))
+			{
+				current.IsActive = BooleanValue;
+				return true;
+			}
 			if (ReferenceEquals(prop, _superClass))
 			{
 				object[] oarr = ObjectArrayValue;
@@ -2215,6 +2231,11 @@ namespace CalreVik.Uml2.Serialization
 				current.Direction = GetParameterDirectionKind();
 				return true;
 			}
+			if (ReferenceEquals(prop, _default))
+			{
+				current.Default = StringValue;
+				return true;
+			}
 			if (ReferenceEquals(prop, _operation))
 			{
 				current.Operation = (CalreVik.Uml2.Operation) ObjectValue;
@@ -2255,6 +2276,11 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _default))
 			{
 				current.Default = StringValue;
+				return true;
+			}
+			if (ReferenceEquals(prop, _isComposite))
+			{
+				current.IsComposite = BooleanValue;
 				return true;
 			}
 			if (ReferenceEquals(prop, _isDerived))
@@ -3804,6 +3830,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				CalreVik.Uml2.Parameter val = (CalreVik.Uml2.Parameter) IdentifyAndDeserializeElement(_umlNs, _parameterType);
 				((System.Collections.IList) current.OwnedParameter).Add(val);
+				val.Owner = current;
 			}
 			else
 			{
@@ -4035,11 +4062,13 @@ namespace CalreVik.Uml2.Serialization
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
 				((System.Collections.IList) current.OwnedAttribute).Add(val);
+				val.Interface = current;
 			}
 			else if (ReferenceEquals(prop, _ownedOperation))
 			{
 				CalreVik.Uml2.Operation val = (CalreVik.Uml2.Operation) IdentifyAndDeserializeElement(_umlNs, _operationType);
 				((System.Collections.IList) current.OwnedOperation).Add(val);
+				val.Owner = current;
 			}
 			else
 			{
@@ -4282,9 +4311,9 @@ namespace CalreVik.Uml2.Serialization
 			{
 				return CalreVik.Uml2.AggregationKind.composite;
 			}
-			// The message includes line and position so a malformed document can be located. The
-			// enumeration name shows as empty when Get returned null.
-			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", enumName, XmlReader.LineNumber, XmlReader.LinePosition));
+			// The message quotes the attribute's own text, as Get returns null for a string never
+			// added, and includes line and position so a malformed document can be located.
+			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", XmlReader.Value, XmlReader.LineNumber, XmlReader.LinePosition));
 		}
 		private CalreVik.Uml2.ConnectorKind GetConnectorKind()
 		{
@@ -4297,7 +4326,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				return CalreVik.Uml2.ConnectorKind.delegation;
 			}
-			throw new ApplicationException(string.Format("Unexpected connector kind: '{0}' at line {1} position {2}.", enumName, XmlReader.LineNumber, XmlReader.LinePosition));
+			throw new ApplicationException(string.Format("Unexpected connector kind: '{0}' at line {1} position {2}.", XmlReader.Value, XmlReader.LineNumber, XmlReader.LinePosition));
 		}
 		private CalreVik.Uml2.ParameterDirectionKind GetParameterDirectionKind()
 		{
@@ -4318,7 +4347,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				return CalreVik.Uml2.ParameterDirectionKind.@return;
 			}
-			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", enumName, XmlReader.LineNumber, XmlReader.LinePosition));
+			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", XmlReader.Value, XmlReader.LineNumber, XmlReader.LinePosition));
 		}
 		/// <summary>
 		/// Four visibility literals are accepted. Anything else throws with the reader position.
@@ -4342,7 +4371,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				return CalreVik.Uml2.VisibilityKind.package;
 			}
-			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", value, XmlReader.LineNumber, XmlReader.LinePosition));
+			throw new ApplicationException(string.Format("Unexpected enumeration literal: '{0}' at line {1} position {2}.", XmlReader.Value, XmlReader.LineNumber, XmlReader.LinePosition));
 		}
 		/// <summary>
 		/// Completion compares both type names and property names, so InitDeserialization must run
@@ -4376,6 +4405,7 @@ namespace CalreVik.Uml2.Serialization
 			_in = NT.Add("in");
 			_inout = NT.Add("inout");
 			_isAbstract = NT.Add("isAbstract");
+			_isActive = NT.Add("isActive");
 			_isBehavior = NT.Add("isBehavior");
 			_isComposite = NT.Add("isComposite");
 			_isDerived = NT.Add("isDerived");
