@@ -11,6 +11,7 @@ using Xunit;
 
 namespace CalreVik.Tests
 {
+	[Collection("Console")]
 	public class Uml2XmiTests
 	{
 		private static readonly string ModelPath = Path.Combine(AppContext.BaseDirectory, "data", "uml-model.xmi");
