@@ -103,6 +103,38 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
+		public void OwnersGiveQualifiedNamesBinaryEndsTheirOppositesAndClonesCopyTheirValues()
+		{
+			Package shop = Named<Package>(Driver().Deserialize(ModelPath), "Shop");
+			Class order = Named<Class>(shop.OwnedType, "Order");
+			Property items = Named<Property>(order.OwnedAttribute, "items");
+			Property end = (Property)Assert.Single(Named<Association>(shop.OwnedType, "A_order_items").OwnedEnd);
+			Assert.Same(end, items.Opposite);
+			Assert.Same(items, end.Opposite);
+			Assert.Null(Named<Property>(order.OwnedAttribute, "status").Opposite);
+			Assert.Equal("Shop::Order::items", items.QualifiedName);
+			Assert.Equal("Shop::Order::close", Named<Operation>(order.OwnedOperation, "close").QualifiedName);
+			Assert.Equal("Shop::Status::open", Named<EnumerationLiteral>(Named<Enumeration>(shop.OwnedType, "Status").OwnedLiteral, "open").QualifiedName);
+
+			DataType point = Create.DataType();
+			point.Name = "Point";
+			point.OwnedRule.Add(Create.Constraint());
+			DataType pointClone = (DataType)((ICloneable)point).Clone();
+			Assert.Equal("Point", pointClone.Name);
+			Assert.NotSame(point.OwnedRule[0], Assert.Single(pointClone.OwnedRule));
+			Expression sum = Create.Expression();
+			sum.Symbol = "+";
+			OpaqueExpression one = Create.OpaqueExpression();
+			one.Body = "1";
+			sum.Operand.Add(one);
+			Expression sumClone = (Expression)((ICloneable)sum).Clone();
+			Assert.Equal("+", sumClone.Symbol);
+			OpaqueExpression oneClone = (OpaqueExpression)Assert.Single(sumClone.Operand);
+			Assert.NotSame(one, oneClone);
+			Assert.Equal("1", oneClone.Body);
+		}
+
+		[Fact]
 		public void ObjectOnlyReferencedIsWrittenToo()
 		{
 			Package shop = (Package)Driver().Deserialize(ModelPath)[0];

@@ -113,6 +113,26 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
+		public void AllOwnedElementsAndAllNamespacesWalkTheWholeTreeAndOneValueEndsReadAsSets()
+		{
+			object fResult = f.ReturnResult()[0], hResult = h.ReturnResult()[0];
+			Assert.Equal(new object[] { x, xs, f, h, real, fResult, n, hResult }, Items(a.AllOwnedElements()));
+			Assert.Equal(new object[] { core, a, b, i, kind, x, xs, f, h, real, fResult, n, hResult, gen, y, g, red }, Items(model.AllOwnedElements()));
+			Assert.Empty(n.AllOwnedElements());
+			Assert.Equal(new object[] { f, a, core, model }, Items(n.AllNamespaces()));
+			Assert.Empty(model.AllNamespaces());
+
+			EventOccurrence stop = Create.Stop();
+			Assert.Empty(((InteractionFragment)stop).Covered);
+			stop.Covered = Create.Lifeline();
+			Assert.Equal(new object[] { stop.Covered }, Items(((InteractionFragment)stop).Covered));
+			Extension extension = Create.Extension();
+			Assert.Empty(((Association)extension).OwnedEnd);
+			extension.OwnedEnd = Create.ExtensionEnd();
+			Assert.Equal(new object[] { extension.OwnedEnd }, Items(((Association)extension).OwnedEnd));
+		}
+
+		[Fact]
 		public void TheUmlToCSharpGeneratorWalksTheModelWithoutChangingItsOwnership()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());

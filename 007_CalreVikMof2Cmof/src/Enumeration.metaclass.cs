@@ -20,7 +20,7 @@ namespace CalreVik.Mof2.Cmof
       /// <summary>
       /// Literals are deep-copied; each copy's Enumeration back-reference is not set.
       /// </summary>
-      public Enumeration Clone()
+      public new Enumeration Clone()
       {
          __ImplEnumeration clone_ = new __ImplEnumeration();
          clone_.Name = Name;

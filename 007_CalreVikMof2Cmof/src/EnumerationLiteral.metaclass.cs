@@ -9,7 +9,7 @@ namespace CalreVik.Mof2.Cmof
    /// </summary>
    internal class __ImplEnumerationLiteral : __ImplNamedElement, EnumerationLiteral, System.ICloneable
    {
-      Enumeration EnumerationLiteral.Enumeration { get { return _enumeration; } set { _enumeration = value; } }
+      Enumeration EnumerationLiteral.Enumeration { get { return _enumeration; } set { _enumeration = value; _namespace = value; } }
 
       object ICloneable.Clone()
       {

@@ -26,7 +26,7 @@ namespace CalreVik.Mof2.Cmof
 
       BasicSet Operation.FormalParameter { get { return _formalParameter; } }
 
-      Class Operation.Class { get { return _class; } set { _class = value; } }
+      Class Operation.Class { get { return _class; } set { _class = value; _namespace = value; } }
 
       Constraint Operation.BodyCondition { get { return _bodyCondition; } set { _bodyCondition = value; } }
 

@@ -65,9 +65,19 @@ namespace CalreVik.Mof2.Cmof
             }
         }
 
+        /// <summary>
+        /// The other end of a binary association; null when the association does not have exactly
+        /// two member ends.
+        /// </summary>
         Property Property.Opposite
         {
-            get { throw new NotImplementedException(); }
+            get
+            {
+                if (_association == null || _association.MemberEnd.Count != 2)
+                    return null;
+                Property first = (Property)_association.MemberEnd[0];
+                return first != this ? first : (Property)_association.MemberEnd[1];
+            }
         }
 
         uint MultiplicityElement.Lower
@@ -128,7 +138,8 @@ namespace CalreVik.Mof2.Cmof
         Class Property.Class
         {
             get { return _class; }
-            set { _class = value; }
+            set { _class = value;
+                  _namespace = value; }
         }
 
         Association Property.Association

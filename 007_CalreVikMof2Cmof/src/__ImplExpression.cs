@@ -1,3 +1,4 @@
+using System;
 using CalreVik.Mof2.Collections;
 using CalreVik.Xmi2;
 
@@ -47,6 +48,30 @@ namespace CalreVik.Mof2.Cmof
 			{
 				_symbol = value;
 			}
+		}
+
+		#endregion
+
+		#region ICloneable Members
+
+		object ICloneable.Clone()
+		{
+			return this.Clone();
+		}
+
+		/// <summary>
+		/// Copies the element properties and the symbol; the owned operands are cloned in turn.
+		/// </summary>
+		public Expression Clone()
+		{
+			__ImplExpression clone = new __ImplExpression();
+			CloneProperties(this, clone);
+			clone._symbol = _symbol;
+			foreach (ValueSpecification operand in _operand)
+			{
+				clone._operand.Add(operand.Clone());
+			}
+			return clone;
 		}
 
 		#endregion

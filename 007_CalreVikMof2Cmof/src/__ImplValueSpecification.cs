@@ -21,7 +21,7 @@ namespace CalreVik.Mof2.Cmof
 
 		object ICloneable.Clone()
 		{
-			// Subclasses without their own Clone, such as the expression type, end up here.
+			// Subclasses without their own Clone end up here.
 			throw new NotSupportedException();
 		}
 

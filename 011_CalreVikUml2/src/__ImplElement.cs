@@ -72,11 +72,17 @@ namespace CalreVik.Uml2
 		}
 
 		/// <summary>
-		/// Not implemented; calling it throws.
+		/// Returns the owned elements, then those that they own in turn, each element once.
 		/// </summary>
 		public BasicSet AllOwnedElements()
 		{
-			throw new NotImplementedException();
+			BasicSet all = CalreVik.Mof2.Collections.Create.BasicSet();
+			all.AddRange(OwnedElement);
+			foreach (Element e in OwnedElement)
+			{
+				all.AddRange(e.AllOwnedElements());
+			}
+			return all;
 		}
 		
 		/// <summary>

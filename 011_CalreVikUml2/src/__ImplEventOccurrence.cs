@@ -30,12 +30,17 @@ internal class __ImplEventOccurrence : __ImplInteractionFragment, EventOccurrenc
 
     #region InteractionFragment.Covered
     /// <summary>
-    /// The interface form of Covered throws NotImplementedException on any read; use the
-    /// Lifeline-typed Covered instead.
+    /// The interface form of Covered holds the Lifeline-typed Covered, or nothing when it is null.
     /// </summary>
     MixedSet InteractionFragment.Covered
     {
-        get { throw new NotImplementedException(); }
+        get
+        {
+            MixedSet covered = Create.MixedSet();
+            if (_covered != null)
+                covered.Add(_covered);
+            return covered;
+        }
     }
     #endregion
 

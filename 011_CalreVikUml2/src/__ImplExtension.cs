@@ -22,12 +22,18 @@ internal class __ImplExtension : __ImplAssociation, Extension
 
     #region Association.OwnedEnd
     /// <summary>
-    /// The interface form of OwnedEnd throws NotImplementedException on any read; the typed
-    /// OwnedEnd holds the single ExtensionEnd.
+    /// The interface form of OwnedEnd holds the typed OwnedEnd, the single ExtensionEnd, or
+    /// nothing when it is null.
     /// </summary>
     MixedSet Association.OwnedEnd
     {
-        get { throw new NotImplementedException(); }
+        get
+        {
+            MixedSet ownedEnd = Create.MixedSet();
+            if (_ownedEnd != null)
+                ownedEnd.Add(_ownedEnd);
+            return ownedEnd;
+        }
     }
     #endregion
 

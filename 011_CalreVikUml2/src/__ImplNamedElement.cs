@@ -103,7 +103,13 @@ namespace CalreVik.Uml2
 		
 		public BasicSet AllNamespaces()
 		{
-			throw new NotImplementedException();
+			BasicSet all = CalreVik.Mof2.Collections.Create.BasicSet();
+			if (_namespace != null)
+			{
+				all.Add(_namespace);
+				all.AddRange(_namespace.AllNamespaces());
+			}
+			return all;
 		}
 		
 		protected override void DeleteAllReferencesToOnly(Object element)
