@@ -103,6 +103,26 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
+		public void WrittenDataTypeReadsBackInItsPackage()
+		{
+			IList model = Driver().Deserialize(ModelPath);
+			Package shop = Named<Package>(model, "Shop");
+			DataType point = Create.DataType();
+			point.Name = "Point";
+			shop.OwnedType.Add(point);
+			point.Package = shop;
+			Named<Property>(Named<Class>(shop.OwnedType, "Item").OwnedAttribute, "title").Type = point;
+			string path = Path.GetTempFileName();
+			Driver().Serialize(path, model);
+
+			shop = Named<Package>(Driver().Deserialize(path), "Shop");
+			DataType read = Named<DataType>(shop.OwnedType, "Point");
+			Assert.Same(shop, read.Package);
+			Assert.Equal("Shop::Point", read.QualifiedName);
+			Assert.Same(read, Named<Property>(Named<Class>(shop.OwnedType, "Item").OwnedAttribute, "title").Type);
+		}
+
+		[Fact]
 		public void OwnersGiveQualifiedNamesBinaryEndsTheirOppositesAndClonesCopyTheirValues()
 		{
 			Package shop = Named<Package>(Driver().Deserialize(ModelPath), "Shop");

@@ -179,6 +179,10 @@ namespace CalreVik.Mof2.Cmof.Serialization
             {
                 CompleteCmof_Constraint((Constraint)current);
             }
+            else if (Object.ReferenceEquals(currentType, _dataTypeType))
+            {
+                CompleteCmof_DataType((DataType)current);
+            }
             else if (Object.ReferenceEquals(currentType, _enumerationLiteralType))
             {
                 CompleteCmof_EnumerationLiteral((EnumerationLiteral)current);
@@ -464,6 +468,28 @@ namespace CalreVik.Mof2.Cmof.Serialization
                     }
                 }
                 while (MoveToNextSibling());
+            }
+        }
+
+        private void CompleteCmof_DataType(DataType current)
+        {
+            while (XmlReader.MoveToNextAttribute())
+            {
+                string ns = XmlReader.NamespaceURI;
+                string prop = XmlReader.LocalName;
+                if (Object.ReferenceEquals(ns, string.Empty)
+                    || Object.ReferenceEquals(ns, _cmofNs))
+                {
+                    if (SetCmof_DataTypeAttribute(current, prop)) { }
+                    else if (SetCmof_ClassifierAttribute(current, prop)) { }
+                    else if (SetCmof_TypeAttribute(current, prop)) { }
+                    else if (SetCmof_NamespaceAttribute(current, prop)) { }
+                    else if (SetCmof_NamedElementAttribute(current, prop)) { }
+                    else
+                    {
+                        SetCmof_ElementAttribute(current, prop);
+                    }
+                }
             }
         }
 
@@ -1556,9 +1582,9 @@ namespace CalreVik.Mof2.Cmof.Serialization
             {
                 return DeserializeCmof_Expression();
             }
-            else if (Object.ReferenceEquals(xmiType, _constraintType))
+            else if (Object.ReferenceEquals(xmiType, _dataTypeType))
             {
-                return DeserializeCmof_Constraint();
+                return DeserializeCmof_DataType();
             }
             else if (Object.ReferenceEquals(xmiType, _opaqueExpressionType))
             {
