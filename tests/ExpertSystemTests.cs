@@ -129,6 +129,20 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
+		public void WithNoCurrentInputElementRulesAreEvaluatedAndStayInactive()
+		{
+			Environment env = new Environment(new StringDictionary());
+			env.ActiveMemory["log"] = new ArrayList();
+			Expert expert = new Expert(env);
+			LogRule perPair = new LogRule("pair", new IOElementInhibition()), perInput = new LogRule("input");
+			perPair.Condition = perInput.Condition = e => e.CurrentInputElement != null;
+			expert.AddRule(perPair);
+			expert.AddRule(perInput);
+			expert.Process();
+			Assert.Empty((ArrayList)env.ActiveMemory["log"]);
+		}
+
+		[Fact]
 		public void PushAndPopStateRestoreTheCurrentElements()
 		{
 			Environment env = new Environment();

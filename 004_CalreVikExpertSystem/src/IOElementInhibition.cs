@@ -18,6 +18,10 @@ namespace CalreVik.ExpertSystem
 
 		public bool IsInhibitedInState(Environment environment) // interface method
 		{
+			if (environment.CurrentInputElement == null)
+			{
+				return false;
+			}
 			Hashtable inhibited = (Hashtable)_inhibitedInputs[environment.CurrentInputElement];
 			if (inhibited == null)
 			{

@@ -6,7 +6,7 @@ namespace CalreVik.ExpertSystem
 	/// <summary>
 	/// Inhibits a rule per input element, whatever the output element is. Inhibiting the same
 	/// element twice throws, since Hashtable.Add rejects duplicate keys. A null current element
-	/// also throws there.
+	/// also throws there; it is never inhibited.
 	/// </summary>
 	public sealed class InputElementInhibition : IInhibitionMechanism
 	{
@@ -19,7 +19,7 @@ namespace CalreVik.ExpertSystem
 
 		public bool IsInhibitedInState(Environment environment)
 		{
-			return _inhibitedInputs.ContainsKey(environment.CurrentInputElement);
+			return environment.CurrentInputElement != null && _inhibitedInputs.ContainsKey(environment.CurrentInputElement);
 		}
 
 		public void InhibitInState(Environment environment)
