@@ -139,6 +139,11 @@ namespace CalreVik.Tests
 			CalreVik.ExpertSystem.Environment env = new CalreVik.ExpertSystem.Environment(
 				new StringDictionary { { "outputPath", dir }, { "projectNamespace", "Gen" } });
 			env.InputModel = new ArrayList { model, sys };
+			// Protected and package members, and operations returning an enumeration and a Boolean.
+			PrimitiveType boolean = Create.PrimitiveType(); Add(sys, boolean, "Boolean");
+			Operation k = Create.Operation(), t = Create.Operation();
+			k.Name = "k"; ((TypedElement)k).Type = kind; k.Visibility = VisibilityKind.@protected; b.OwnedOperation.Add(k); k.Class = b;
+			t.Name = "t"; ((TypedElement)t).Type = boolean; t.Visibility = VisibilityKind.package; b.OwnedOperation.Add(t); t.Class = b;
 			CalreVik.Generators.Uml2CSharp.Expert expert = new CalreVik.Generators.Uml2CSharp.Expert(env);
 			expert.AssignParameters();
 			expert.Process();
@@ -158,6 +163,8 @@ namespace CalreVik.Tests
 			Assert.Contains("public System.Int32 f(out System.String[] n)", classA);
 			Assert.Contains("public System.Collections.ArrayList h()", classA);
 			Assert.Contains("public class B : Model.Core.A", classB);
+			Assert.Contains("protected Model.Core.Kind k()\n\t\t{\n\t\t\treturn default(Model.Core.Kind);", classB.Replace("\r", ""));
+			Assert.Contains("internal System.Boolean t()\n\t\t{\n\t\t\treturn false;", classB.Replace("\r", ""));
 			Assert.Contains("void g();", iface);
 			Assert.Contains("red", enumeration);
 			// The walk sets Package and NestingPackage again on elements that already have them.

@@ -17,21 +17,27 @@ namespace CalreVik.Generators.Uml2CSharp
 		}
 		
 		/// <summary>
-		/// Unknown types, including all user types and unlisted primitives such as System.Boolean,
-		/// default to "null".
+		/// Unknown types, including all user types, default to "null".
 		/// </summary>
 		public static string GetDefaultValue(string dotNetType)
 		{
 			switch(dotNetType)
 			{
+				case "System.Boolean": return "false";
+				case "System.Byte": return "0";
+				case "System.Char": return "'\\0'";
 				case "System.DateTime": return "System.DateTime.MinValue";
 				case "System.Decimal": return "0";
 				case "System.Double": return "0";
 				case "System.Int16": return "0";
 				case "System.Int32": return "0";
 				case "System.Int64": return "0";
+				case "System.SByte": return "0";
 				case "System.Single": return "0";
 				case "System.String": return "\"\"";
+				case "System.UInt16": return "0";
+				case "System.UInt32": return "0";
+				case "System.UInt64": return "0";
 			}
 			return "null";
 		}
@@ -58,12 +64,13 @@ namespace CalreVik.Generators.Uml2CSharp
 					string operationType = umlOperation.Type.QualifiedName.Replace("::", ".");
 					type = operationType;
 					// A model type named void or System.Void is kept as the type but gets no
-					// return statement. For System.Int32 the body is "return 0;".
+					// return statement. For System.Int32 the body is "return 0;", for an
+					// enumeration "return default(...);".
 					if(operationType != "System.Void" 
 						&& operationType != "void") 
 					{
 						body = "return " +
-							GetDefaultValue(operationType) +
+							(umlOperation.Type is Uml2.Enumeration ? "default(" + operationType + ")" : GetDefaultValue(operationType)) +
 							";";
 					}
 				}
@@ -83,9 +90,7 @@ namespace CalreVik.Generators.Uml2CSharp
 				}
 				case Uml2.VisibilityKind.@protected: 
 				{
-					// UML protected maps to internal and package maps to protected; generated
-					// access levels depend on this pairing.
-					vkRet = TT.VisibilityKind.@internal; 
+					vkRet = TT.VisibilityKind.@protected; 
 					break;
 				}
 				case Uml2.VisibilityKind.@public: 
@@ -95,7 +100,7 @@ namespace CalreVik.Generators.Uml2CSharp
 				}
 				case Uml2.VisibilityKind.package: 
 				{
-					vkRet = TT.VisibilityKind.@protected; 
+					vkRet = TT.VisibilityKind.@internal; 
 					break;
 				}
 			}
