@@ -9,6 +9,7 @@ namespace CalreVik.Tests
 	{
 		public TestTemplate(TemplateSource kind, string text) : base(kind, text, new[] { "$A!", "$B!" }) { }
 		public TestTemplate(string resource) : base(resource, Assembly.GetExecutingAssembly(), new[] { "$A!" }) { }
+		public TestTemplate(string text, string[] placeHolders) : base(TemplateSource.Text, text, placeHolders) { }
 	}
 
 	public class TemplatesTests
@@ -25,8 +26,20 @@ namespace CalreVik.Tests
 			t.Tabs = 2;
 			t.LineStart = "// ";
 			Assert.Equal("\t// x 1" + NL + "\t\t// y 2 1", t.ToString());
+			t.Tabs = 1;
+			Assert.Equal("\t// x 1" + NL + "\t// y 2 1", t.ToString());
 			Assert.Equal("1", t["$A!"]);
 			Assert.Throws<System.ApplicationException>(() => t["$C!"] = "3");
+		}
+
+		[Fact]
+		public void OverlappingOccurrencesAreSkippedAndTheLongestPlaceholderWins()
+		{
+			TestTemplate t = new TestTemplate("$$$ $A $AB", new[] { "$$", "$A", "$AB" });
+			t["$$"] = "d";
+			t["$A"] = "a";
+			t["$AB"] = "b";
+			Assert.Equal("d$ a b", t.ToString());
 		}
 
 		[Fact]

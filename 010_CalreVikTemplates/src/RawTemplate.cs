@@ -158,14 +158,13 @@ namespace CalreVik.Templates
 				next = Int32.MaxValue;
 				for( int i2 = 0; i2 < amountPH; i2++ )
 				{
-					if( nextPositions[i2] >= 0 && nextPositions[i2] < next )
+					// At one position the longest placeholder, sorted last, wins.
+					if( nextPositions[i2] >= 0 && nextPositions[i2] <= next )
 					{
 						next = nextPositions[i2];
 						index = i2;
 					}
 				}
-				// The next search starts one character past the match, so overlapping occurrences
-				// can be found.
 				nextPositions[index] = text.IndexOf( _placeHolders[index], nextPositions[index] + 1 );
 				if( nextPositions[index] == -1 )amount--;
 				textFragments.Add( text.Substring( currentPos, next - currentPos ) );
@@ -173,6 +172,15 @@ namespace CalreVik.Templates
 				usedPositions[index].Add( textFragments.Count );
 				textFragments.Add( null );
 				currentPos = next + _placeHolders[index].Length;
+				// Occurrences that overlap the match are skipped.
+				for( int i2 = 0; i2 < amountPH; i2++ )
+				{
+					if( nextPositions[i2] >= 0 && nextPositions[i2] < currentPos )
+					{
+						nextPositions[i2] = text.IndexOf( _placeHolders[i2], currentPos );
+						if( nextPositions[i2] == -1 ) amount--;
+					}
+				}
 			}
 			if( currentPos != text.Length )
 				textFragments.Add( text.Substring( currentPos ) );

@@ -76,8 +76,8 @@ namespace CalreVik.Templates
 	}
 
 	/// <summary>
-	/// Parses each source once and hands out clones; the Hashtable is unsynchronized, so concurrent
-	/// first use can collide on Add.
+	/// Parses each source once and hands out clones; the Hashtable is synchronized, and concurrent
+	/// first use may parse a source twice, the last parse being kept.
 	/// </summary>
 	internal sealed class TemplateFactory
 	{
@@ -85,7 +85,7 @@ namespace CalreVik.Templates
 		{
 		}
 
-		private static System.Collections.Hashtable _templates = new System.Collections.Hashtable();
+		private static System.Collections.Hashtable _templates = System.Collections.Hashtable.Synchronized( new System.Collections.Hashtable() );
 
 		public static RawTemplate GetRawTemplate( TemplateSource sourceKind, string template, string[] placeHolders )
 		{
@@ -102,7 +102,7 @@ namespace CalreVik.Templates
 					// Placeholders from later calls with the same key are ignored, because the
 					// first parse is reused.
 					rawTemplate = new RawTemplate( template, placeHolders );
-					_templates.Add( txtTempl, rawTemplate );
+					_templates[ txtTempl ] = rawTemplate;
 				}
 			}
 			else
@@ -117,7 +117,7 @@ namespace CalreVik.Templates
 					{
 						rawTemplate = new RawTemplate( sr.ReadToEnd(), placeHolders );
 					}
-					_templates.Add( txtTempl, rawTemplate );
+					_templates[ txtTempl ] = rawTemplate;
 				}
 			}
 			
@@ -139,7 +139,7 @@ namespace CalreVik.Templates
 				{
 					rawTemplate = new RawTemplate( sr.ReadToEnd(), placeHolders );
 				}
-				_templates.Add( fullResouceName, rawTemplate );
+				_templates[ fullResouceName ] = rawTemplate;
 			}
 
 			return rawTemplate.Clone();
