@@ -94,7 +94,10 @@ namespace CalreVik.Tests
             c.Name = "Special";
             c.BaseClassName = "Order";
 
-            Assert.Equal(Lines("", "", "\t", "\tsealed class Special : Order", "\t{", "\t\t", "\t\t", "\t}", ""), c.ToString());
+            string expected = Lines("", "", "\t", "\tsealed class Special : Order", "\t{", "\t\t", "\t\t", "\t}", "");
+            Assert.Equal(expected, c.ToString());
+            c.Namespace = "";
+            Assert.Equal(expected, c.ToString());
         }
 
         [Fact]

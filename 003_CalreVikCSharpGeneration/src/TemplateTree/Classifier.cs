@@ -88,9 +88,8 @@ namespace CalreVik.CSharpGeneration.TemplateTree
         {
             base[_commentPH] = _comment == null ? "" : _comment.ToString();
             base[_namePH] = _name;
-            // A null namespace yields null rather than an empty string, while an empty namespace
-            // yields "namespace " with no name and no braces.
-            base[_namespacePH] = _namespace != null ? "namespace " + _namespace : null;
+            // A null or empty namespace yields null, with no keyword and no braces.
+            base[_namespacePH] = _namespace != null && _namespace != string.Empty ? "namespace " + _namespace : null;
             // Each subclass decides whether a colon is emitted, because only it knows its base
             // list.
             base[_baseListColonPH] = HasBaseTypeOrInterface ? ":" : "";
