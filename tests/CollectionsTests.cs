@@ -14,6 +14,22 @@ namespace CalreVik.Tests
 			public string PublicName { get; }
 		}
 
+		class Wrapper : PropertyWrapper
+		{
+			public object Value;
+			protected override void SetPropertyValue(object value) { Value = value; }
+			protected override object GetPropertyValue() { return Value; }
+		}
+
+		[Fact]
+		public void AWrapperLocksOnItselfWhateverItHolds()
+		{
+			Wrapper wrapper = new Wrapper();
+			Assert.Same(wrapper, ((ICollection)wrapper).SyncRoot);
+			wrapper.Value = "a";
+			Assert.Same(wrapper, ((ICollection)wrapper).SyncRoot);
+		}
+
 		[Fact]
 		public void SetsRejectDuplicatesAndAddRangeSkipsThem()
 		{

@@ -20,15 +20,14 @@ namespace CalreVik.Mof2.Collections
     {
       get 
       {
-        // Returns the held value itself as the lock object. It is null when empty.
-        return GetPropertyValue();
+        return this;
       }
     }
     bool ICollection.IsSynchronized
     {
       get 
       { 
-        return (GetPropertyValue() != null); 
+        return false; 
       }
     }
 

@@ -28,8 +28,8 @@ namespace CalreVik.Mof2.Collections
 
     bool ICollection.IsSynchronized
     {
-      // Reports true and returns itself as SyncRoot. No locking happens in this class.
-      get { return true; }
+      // No locking happens in this class; callers lock on SyncRoot.
+      get { return false; }
     }
 
     bool IList.IsReadOnly

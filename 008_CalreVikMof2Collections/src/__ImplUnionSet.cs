@@ -184,6 +184,8 @@ namespace CalreVik.Mof2.Collections
           throw new IndexOutOfRangeException();
         }
       }
+      if (col == null)
+        throw new IndexOutOfRangeException();
     }
 
 
