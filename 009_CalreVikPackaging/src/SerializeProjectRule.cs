@@ -53,8 +53,14 @@ namespace CalreVik.Packaging
 			outStream=new System.IO.StreamWriter(
 					System.IO.Path.Combine(targetPath,
 							currentProject.FileName));
-			outStream.Write(project);
-			outStream.Close();
+			try
+			{
+				outStream.Write(project);
+			}
+			finally
+			{
+				outStream.Close();
+			}
 		}
 #endregion
 
@@ -75,9 +81,15 @@ namespace CalreVik.Packaging
 						System.Console.WriteLine
 							("SerializeProjectRule> writing file: "+fullfilename);
 					outStream=new System.IO.StreamWriter(fullfilename);
-					// Throws if FileContent was never set.
-					outStream.Write(genFile.FileContent.ToString());
-					outStream.Close();
+					try
+					{
+						// Throws if FileContent was never set; the file is closed all the same.
+						outStream.Write(genFile.FileContent.ToString());
+					}
+					finally
+					{
+						outStream.Close();
+					}
 				}
 			}
 #endregion
