@@ -155,6 +155,38 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
+		public void ClonesOwnTheirClonedPartsAndCopyTheirReferences()
+		{
+			Package shop = Named<Package>(Driver().Deserialize(ModelPath), "Shop");
+			Class order = Named<Class>(shop.OwnedType, "Order");
+			Association assoc = Named<Association>(shop.OwnedType, "A_order_items");
+			Operation close = Named<Operation>(order.OwnedOperation, "close");
+			close.Lower = 0;
+			close.IsUnique = false;
+			close.RaisedException.Add(Named<Class>(shop.OwnedType, "Item"));
+			Class orderClone = order.Clone();
+			Property items = Named<Property>(orderClone.OwnedAttribute, "items");
+			Assert.Same(orderClone, items.Class);
+			Assert.Same(assoc, items.Association);
+			Operation closeClone = Named<Operation>(orderClone.OwnedOperation, "close");
+			Assert.Same(orderClone, closeClone.Class);
+			Assert.True(closeClone.Lower == 0 && !closeClone.IsUnique);
+			Assert.Same(close.RaisedException[0], Assert.Single(closeClone.RaisedException));
+			Assert.All(closeClone.OwnedParameter.Cast<Parameter>(), p => Assert.Same(closeClone, p.Operation));
+			Association assocClone = assoc.Clone();
+			Assert.Same(assocClone, ((Property)Assert.Single(assocClone.OwnedEnd)).OwningAssociation);
+
+			PackageImport import = Create.PackageImport();
+			import.Visibility = VisibilityKind.@private;
+			import.ImportedPackage = Named<Package>(shop.NestedPackage, "Books");
+			import.ImportingNamespace = shop;
+			PackageImport importClone = import.Clone();
+			Assert.Equal(VisibilityKind.@private, importClone.Visibility);
+			Assert.Same(import.ImportedPackage, importClone.ImportedPackage);
+			Assert.Same(shop, importClone.ImportingNamespace);
+		}
+
+		[Fact]
 		public void ObjectOnlyReferencedIsWrittenToo()
 		{
 			Package shop = (Package)Driver().Deserialize(ModelPath)[0];

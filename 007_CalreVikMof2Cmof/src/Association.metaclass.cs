@@ -40,8 +40,7 @@ namespace CalreVik.Mof2.Cmof
          {
             Property clone_ownedEnd = ownedEnd.Clone();
             clone_._ownedEnd.Add(clone_ownedEnd);
-            // The cloned end is pointed back at this association, not at the clone.
-            clone_ownedEnd.OwningAssociation = this;
+            clone_ownedEnd.OwningAssociation = clone_;
          }
 
 

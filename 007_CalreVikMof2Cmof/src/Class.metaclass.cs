@@ -40,15 +40,14 @@ namespace CalreVik.Mof2.Cmof
          {
             Property clone_ownedAttribute = ownedAttribute.Clone();
             clone_.OwnedAttribute.Add(clone_ownedAttribute);
-            // The cloned attribute is pointed back at this class, not at the clone.
-            clone_ownedAttribute.Class = this;
+            clone_ownedAttribute.Class = clone_;
          }
 
          foreach (Operation ownedOperation in OwnedOperation)
          {
             Operation clone_ownedOperation = ownedOperation.Clone();
             clone_.OwnedOperation.Add(clone_ownedOperation);
-            clone_ownedOperation.Class = this;
+            clone_ownedOperation.Class = clone_;
          }
 
          foreach (PackageImport packageImport in PackageImport)

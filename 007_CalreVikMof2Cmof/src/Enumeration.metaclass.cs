@@ -18,7 +18,7 @@ namespace CalreVik.Mof2.Cmof
       }
 
       /// <summary>
-      /// Literals are deep-copied; each copy's Enumeration back-reference is not set.
+      /// Literals are deep-copied; each copy's Enumeration back-reference is set to the clone.
       /// </summary>
       public new Enumeration Clone()
       {
@@ -28,7 +28,9 @@ namespace CalreVik.Mof2.Cmof
          __ImplNamespace.CloneProperties(this, clone_);
          foreach (EnumerationLiteral ownedLiteral in OwnedLiteral)
          {
-            clone_.OwnedLiteral.Add(ownedLiteral.Clone());
+            EnumerationLiteral clone_ownedLiteral = ownedLiteral.Clone();
+            clone_.OwnedLiteral.Add(clone_ownedLiteral);
+            clone_ownedLiteral.Enumeration = clone_;
          }
 
 

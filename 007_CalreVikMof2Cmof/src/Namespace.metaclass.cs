@@ -47,12 +47,16 @@ namespace CalreVik.Mof2.Cmof
       {
          foreach (Constraint rule in source.OwnedRule)
          {
-            target.OwnedRule.Add(rule.Clone());
+            Constraint clone_rule = rule.Clone();
+            target.OwnedRule.Add(clone_rule);
+            clone_rule.Namespace = target;
          }
 
          foreach (PackageImport packageImport in source.PackageImport)
          {
-            target.PackageImport.Add(packageImport.Clone());
+            PackageImport clone_packageImport = packageImport.Clone();
+            target.PackageImport.Add(clone_packageImport);
+            clone_packageImport.ImportingNamespace = target;
          }
       }
    }

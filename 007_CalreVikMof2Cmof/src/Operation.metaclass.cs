@@ -36,16 +36,16 @@ namespace CalreVik.Mof2.Cmof
       }
 
       /// <summary>
-      /// Copies the name and type reference, then multiplicity values and the operation's own
-      /// parts.
+      /// Copies the name and type reference, then comments, multiplicity values and the operation's
+      /// own parts.
       /// </summary>
       public Operation Clone()
       {
          __ImplOperation clone_ = new __ImplOperation();
          clone_.Name = Name;
          ((TypedElement)clone_).Type = ((TypedElement)this).Type;
-         // Resolves to the Operation overload below, so the multiplicity values are not copied by
-         // this call.
+         __ImplElement.CloneProperties(this, clone_);
+         __ImplMultiplicityElement.CloneProperties(this, clone_);
          CloneProperties(this, clone_);
          return clone_;
       }
@@ -83,11 +83,13 @@ namespace CalreVik.Mof2.Cmof
             target.BodyCondition = source.BodyCondition.Clone();
          }
          // The target keeps the source's owning class, which Class.Clone then overwrites with the
-         // original class.
+         // class clone.
          target.Class = source.Class;
          foreach(Parameter parameter in source.FormalParameter)
          {
-            target.FormalParameter.Add(parameter.Clone());
+            Parameter clone_parameter = parameter.Clone();
+            target.FormalParameter.Add(clone_parameter);
+            clone_parameter.Operation = target;
          }
          target.IsQuery = source.IsQuery;
          foreach (Constraint postcondition in source.Postcondition)
@@ -102,9 +104,7 @@ namespace CalreVik.Mof2.Cmof
          {
             target.RedefinedOperation.Add(redefinedElement);
          }
-         // Raised-exception entries are cast to System.Exception, so any other item in that set
-         // throws an InvalidCastException here.
-         foreach (System.Exception raisedException in source.RaisedException)
+         foreach (Type raisedException in source.RaisedException)
          {
             target.RaisedException.Add(raisedException);
          }

@@ -67,6 +67,9 @@ namespace CalreVik.Mof2.Cmof
         public new PackageImport Clone()
         {
             __ImplPackageImport result = new __ImplPackageImport();
+            result._visibility = _visibility;
+            ((PackageImport)result).ImportedPackage = ((PackageImport)this).ImportedPackage;
+            ((PackageImport)result).ImportingNamespace = ((PackageImport)this).ImportingNamespace;
             return result;
         }
 

@@ -154,13 +154,14 @@ namespace CalreVik.Mof2.Cmof
         }
 
         /// <summary>
-        /// Multiplicity properties are copied first, then the property's own properties, then the
-        /// name.
+        /// Comments and multiplicity properties are copied first, then the property's own properties,
+        /// then the name.
         /// </summary>
         public new Property Clone()
         {
             __ImplProperty result = new __ImplProperty();
 
+            __ImplElement.CloneProperties(this, result);
             __ImplMultiplicityElement.CloneProperties(this, result);
             CloneProperties(this, result);
             result.Name = Name;
@@ -181,9 +182,10 @@ namespace CalreVik.Mof2.Cmof
             target.IsDerived = source.IsDerived;
             target.IsDerivedUnion = source.IsDerivedUnion;
             target.IsReadOnly = source.IsReadOnly;
-            // The first assignment adds the owning-association slot to the target's
-            // featuringClassifier, even when the value is null.
-            target.OwningAssociation = source.OwningAssociation;
+            // A null owning association is not assigned, as that would clear the Association and
+            // the namespace just copied.
+            if (source.OwningAssociation != null)
+                target.OwningAssociation = source.OwningAssociation;
 
             // The collection members are added one at a time. The referenced properties are
             // shared, not cloned.
