@@ -1327,7 +1327,7 @@ namespace CalreVik.Mof2.Cmof.Serialization
         {
             if (Object.ReferenceEquals(prop, _specification))
             {
-                IdentifyAndCompleteElement(_cmofNs, _propertyType);
+                IdentifyAndCompleteElement(_cmofNs, _valueSpecificationType);
                 return true;
             }
             return false;
@@ -1385,7 +1385,7 @@ namespace CalreVik.Mof2.Cmof.Serialization
         {
             if (Object.ReferenceEquals(prop, _operand))
             {
-                IdentifyAndCompleteElement(_cmofNs, _expressionType);
+                IdentifyAndCompleteElement(_cmofNs, _valueSpecificationType);
                 return true;
             }
             return false;
@@ -2943,7 +2943,7 @@ namespace CalreVik.Mof2.Cmof.Serialization
 
         private void SerializeCompositionsInCmof_Constraint(Constraint current)
         {
-            Serialize(current.Specification, false, _specification, _constraintType);
+            Serialize(current.Specification, false, _specification, _valueSpecificationType);
         }
 
         private void SerializeCompositionsInCmof_DataType(DataType current)
@@ -3041,7 +3041,7 @@ namespace CalreVik.Mof2.Cmof.Serialization
             }
             foreach (object obj in current.PackageMerge)
             {
-                Serialize(obj, false, _packageMerge, _packageType);
+                Serialize(obj, false, _packageMerge, _packageMergeType);
             }
         }
 
