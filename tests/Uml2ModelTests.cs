@@ -249,6 +249,18 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
+		public void ANewOwnerOfAPropertyClearsEveryEarlierOwner()
+		{
+			TemplateParameter parameter = Create.TemplateParameter();
+			x.OwningParameter = parameter;
+			Assert.Null(x.Class); Assert.Null(x.Namespace); Assert.Same(parameter, x.Owner);
+			x.Owner = kind;
+			Assert.Null(x.OwningParameter); Assert.Same(kind, x.Datatype);
+			y.Owner = a;
+			Assert.Null(y.Interface); Assert.Same(a, y.Class);
+		}
+
+		[Fact]
 		public void MembersAreToldApartByKindAndNameAndImportsYieldToOwnedMembers()
 		{
 			Assert.True(core.MembersAreDistinguishable());

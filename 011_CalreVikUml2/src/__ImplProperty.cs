@@ -27,8 +27,9 @@ namespace CalreVik.Uml2
             }
             set
             {
-                // Sets _owner without calling ClearOwner, so an earlier class, data type or
-                // association link stays set.
+                // Clearing first drops any earlier class, data type, interface or association
+                // link before the parameter is recorded.
+                ClearOwner();
                 _owner = value;
                 _owningParameter = value;
             }
@@ -220,7 +221,6 @@ namespace CalreVik.Uml2
             }
             set
             {
-                // ClearOwner does not reset _interface, but this setter replaces it anyway.
                 ClearOwner();
                 _interface = value;
                 _namespace = value;
@@ -376,8 +376,6 @@ namespace CalreVik.Uml2
 
         protected virtual void ClearOwner()
         {
-            // _interface, _owningParameter and _associationEnd are not reset here. Only SetOwner
-            // or their own setters replace them.
             _owner = null;
             _namespace = null;
             if (_class != null)
@@ -385,6 +383,9 @@ namespace CalreVik.Uml2
             if (_datatype != null)
                 _datatype.Value = null;
             _owningAssociation = null;
+            _interface = null;
+            _owningParameter = null;
+            _associationEnd = null;
         }
 
         protected override void DeleteAllReferencesToOnly(object element)
