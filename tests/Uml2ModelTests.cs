@@ -261,6 +261,22 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
+		public void TemplateableElementsYieldTheParameterableElementsTheyOwnAndOperandsOwnTheirFragments()
+		{
+			object fResult = f.ReturnResult()[0], hResult = h.ReturnResult()[0];
+			Assert.Equal(new object[] { x, xs, f, h, real, fResult, n, hResult }, Items(a.ParameterableElements()));
+			// A generalization is no parameterable element.
+			Assert.Empty(b.ParameterableElements());
+
+			InteractionOperand operand = Create.InteractionOperand();
+			EventOccurrence stop = Create.Stop();
+			operand.Fragment.Add(stop);
+			Assert.Equal(new object[] { stop }, Items(operand.OwnedElement));
+			operand.DeleteAllReferencesTo(stop);
+			Assert.Empty(operand.Fragment);
+		}
+
+		[Fact]
 		public void MembersAreToldApartByKindAndNameAndImportsYieldToOwnedMembers()
 		{
 			Assert.True(core.MembersAreDistinguishable());

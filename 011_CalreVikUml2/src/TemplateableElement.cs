@@ -7,7 +7,7 @@ namespace CalreVik.Uml2 { // auto-generated
     public interface TemplateableElement : Element {
         TemplateSignature OwnedTemplateSignature { get; set; }
         BasicSet TemplateBinding { get; }
-        void ParameterableElements(); 
+        BasicSet ParameterableElements(); 
                     
                     } // end of TemplateableElement
 } // end of CalreVik.Uml2

@@ -20,9 +20,9 @@ namespace CalreVik.Uml2 {
         /// </summary>
         internal __ImplInteractionOperand()
         {
-            // This Fragment set is joined to no union, unlike Interaction.Fragment, so its
-            // fragments do not appear in OwnedMember or OwnedElement.
+            // The operand owns its fragments, so the Fragment set joins OwnedElement.
             _fragment = Create.MixedSet();
+            ((UnionCollection)OwnedElement).AddSubcollection(_fragment);
         }
 
 

@@ -46,10 +46,19 @@ namespace CalreVik.Uml2
 		}
 		
 		/// <summary>
-		/// Has no body; it returns nothing and does nothing.
+		/// The elements owned, directly or indirectly, that are parameterable elements.
 		/// </summary>
-		public void ParameterableElements()
+		public BasicSet ParameterableElements()
 		{
+			BasicSet elements = CalreVik.Mof2.Collections.Create.BasicSet();
+			foreach (Element e in AllOwnedElements())
+			{
+				if (e is ParameterableElement)
+				{
+					elements.Add(e);
+				}
+			}
+			return elements;
 		}
 		
 		#endregion Implementation of TemplateableElement
