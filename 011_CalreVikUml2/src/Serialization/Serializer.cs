@@ -2475,9 +2475,9 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _specification))
 			{
-				// The specification child is completed with the Property type name, while
-				// deserialization created it with the ValueSpecification type name.
-				IdentifyAndCompleteElement(_umlNs, _propertyType);
+				// The specification child is completed with the ValueSpecification type name, as
+				// deserialization created it.
+				IdentifyAndCompleteElement(_umlNs, _valueSpecificationType);
 			}
 			else
 			{
