@@ -161,6 +161,16 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
+		public void ARedefinedPortIsWrittenAndReadBack()
+		{
+			string path = TempXmi("<uml:Class xmi:id='c' name='C'><ownedPort xmi:id='p' name='p'/><ownedPort xmi:id='q' name='q' redefinedPort='p'/></uml:Class>");
+			string written = Path.GetTempFileName();
+			Driver().Serialize(written, Driver().Deserialize(path));
+			Class c = (Class)Assert.Single(Driver().Deserialize(written));
+			Assert.Same(Named<Port>(c.OwnedPort, "p"), Assert.Single(Named<Port>(c.OwnedPort, "q").RedefinedPort));
+		}
+
+		[Fact]
 		public void UnknownElementIsWarnedAndSkipped()
 		{
 			string path = TempXmi("<uml:Widget xmi:id='w'/><uml:Package xmi:id='p' name='P'>"

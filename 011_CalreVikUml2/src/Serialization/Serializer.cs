@@ -5138,8 +5138,8 @@ namespace CalreVik.Uml2.Serialization
 		}
 		private bool Set_PortAttribute(CalreVik.Uml2.Port current, string prop)
 		{
-			// isBehavior and isService are the only names specific to Port. Everything else falls
-			// through to the Property setters.
+			// isBehavior, isService and redefinedPort are the only names specific to Port.
+			// Everything else falls through to the Property setters.
 			if (ReferenceEquals(prop, _isBehavior))
 			{
 				current.IsBehavior = BooleanValue;
@@ -5147,6 +5147,18 @@ namespace CalreVik.Uml2.Serialization
 			else if (ReferenceEquals(prop, _isService))
 			{
 				current.IsService = BooleanValue;
+			}
+			else if (ReferenceEquals(prop, _redefinedPort))
+			{
+				object[] oarr = ObjectArrayValue;
+				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
+				{
+					object val = oarr[i];
+					if (!((System.Collections.IList) current.RedefinedPort).Contains(val))
+					{
+						((System.Collections.IList) current.RedefinedPort).Add(val);
+					}
+				}
 			}
 			else
 			{
