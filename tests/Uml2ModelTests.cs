@@ -256,6 +256,34 @@ namespace CalreVik.Tests
 		}
 
 		[Fact]
+		public void ANewOwnerOfAPropertyClearsEveryEarlierOwner()
+		{
+			TemplateParameter parameter = Create.TemplateParameter();
+			x.OwningParameter = parameter;
+			Assert.Null(x.Class); Assert.Null(x.Namespace); Assert.Same(parameter, x.Owner);
+			x.Owner = kind;
+			Assert.Null(x.OwningParameter); Assert.Same(kind, x.Datatype);
+			y.Owner = a;
+			Assert.Null(y.Interface); Assert.Same(a, y.Class);
+		}
+
+		[Fact]
+		public void TemplateableElementsYieldTheParameterableElementsTheyOwnAndOperandsOwnTheirFragments()
+		{
+			object fResult = f.ReturnResult()[0], hResult = h.ReturnResult()[0];
+			Assert.Equal(new object[] { x, xs, f, h, real, fResult, n, hResult }, Items(a.ParameterableElements()));
+			// A generalization is no parameterable element.
+			Assert.Empty(b.ParameterableElements());
+
+			InteractionOperand operand = Create.InteractionOperand();
+			EventOccurrence stop = Create.Stop();
+			operand.Fragment.Add(stop);
+			Assert.Equal(new object[] { stop }, Items(operand.OwnedElement));
+			operand.DeleteAllReferencesTo(stop);
+			Assert.Empty(operand.Fragment);
+		}
+
+		[Fact]
 		public void MembersAreToldApartByKindAndNameAndImportsYieldToOwnedMembers()
 		{
 			Assert.True(core.MembersAreDistinguishable());
