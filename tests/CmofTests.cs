@@ -184,6 +184,9 @@ namespace CalreVik.Tests
 			Assert.Equal(VisibilityKind.@private, importClone.Visibility);
 			Assert.Same(import.ImportedPackage, importClone.ImportedPackage);
 			Assert.Same(shop, importClone.ImportingNamespace);
+			order.PackageImport.Add(import);
+			Class withImport = order.Clone();
+			Assert.All(withImport.PackageImport.Cast<PackageImport>(), i => Assert.Same(withImport, i.ImportingNamespace));
 		}
 
 		[Fact]

@@ -54,7 +54,9 @@ namespace CalreVik.Mof2.Cmof
          {
             // Imports were already copied by the namespace clone step, so the clone ends up with
             // each import twice unless the set rejects duplicates.
-            clone_.PackageImport.Add (packageImport.Clone());
+            PackageImport clone_packageImport = packageImport.Clone();
+            clone_.PackageImport.Add (clone_packageImport);
+            clone_packageImport.ImportingNamespace = clone_;
          }
 
          foreach (Class superClass in SuperClass)
