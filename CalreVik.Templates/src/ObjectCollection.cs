@@ -42,9 +42,8 @@ namespace CalreVik.Templates
 		/// </summary>
 		public override string ToString()
 		{
-			ObjectCollection _this = this;
 			StringBuilder sb = new StringBuilder();
-			_this.AppendTo( sb );
+			AppendTo( sb );
 				
 			return sb.ToString();
 		}

@@ -19,7 +19,6 @@ namespace CalreVik.Templates
 
 		public RawTemplate( string template, string[] placeHolders)
 		{
-			RawTemplate _this = this;
 			_placeHolders = new String[placeHolders.Length + 1];
 			_phValues = new String[placeHolders.Length + 1];
 			
@@ -33,7 +32,7 @@ namespace CalreVik.Templates
 			Array.Sort( _placeHolders );
 
 			// Carriage returns are removed so CRLF input splits only on the newline entry.
-			_this.CreateTemplate( template.Replace( "\r", String.Empty ) );
+			CreateTemplate( template.Replace( "\r", String.Empty ) );
 			_changed = true;
 		}
 
@@ -62,18 +61,16 @@ namespace CalreVik.Templates
 
 		object ICloneable.Clone()
 		{
-			RawTemplate _this = this;
-			return _this.Clone();
+			return Clone();
 		}
 
 		#endregion
 		
 		public void AppendTo( StringBuilder sb )
 		{
-			RawTemplate _this = this;
 			// Fragments are rebuilt only after a value or setting changes; AppendTo and ToString
 			// share this guard.
-			if( _changed ) _this.AssignPHValues();
+			if( _changed ) AssignPHValues();
 			sb.Append( String.Join( String.Empty, _template ) );
 		}
 
@@ -198,8 +195,7 @@ namespace CalreVik.Templates
 
 		public override string ToString()
 		{
-			RawTemplate _this = this;
-			if( _changed ) _this.AssignPHValues();
+			if( _changed ) AssignPHValues();
 			return String.Join( String.Empty, _template );
 		}
 

@@ -53,9 +53,8 @@ namespace CalreVik.Templates
 
 		public override string ToString()
 		{
-			TemplateCollection _this = this;
 			StringBuilder sb = new StringBuilder();
-			_this.AppendTo( sb );
+			AppendTo( sb );
 			return sb.ToString();
 		}
 
