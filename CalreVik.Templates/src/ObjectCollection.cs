@@ -59,27 +59,27 @@ namespace CalreVik.Templates
 
 			if( _array.Count > 0 )
 			{
-				object obj = _array[0];
+				object item = _array[0];
 				// Templates render with their own indentation settings, which this collection does
 				// not set.
-				Template template = obj as Template;
+				Template template = item as Template;
 				
 				if( template != null )
 					template.AppendTo( sb );
 				else
-					sb.Append( obj.ToString().Replace( "\n", "\n" + CompleteLineStart ) );
+					sb.Append( item.ToString().Replace( "\n", "\n" + CompleteLineStart ) );
 			}
 
 			// Separators go only between items, so an empty collection appends nothing.
 			for( int i = 1; i < _array.Count; i++ )
 			{
 				sb.Append( newLineTabsSeparator );
-				object obj = _array[i];
-				Template template = obj as Template;
+				object item = _array[i];
+				Template template = item as Template;
 				if( template != null )
 					template.AppendTo( sb );
 				else
-					sb.Append( obj.ToString().Replace( "\n", "\n" + CompleteLineStart ) );
+					sb.Append( item.ToString().Replace( "\n", "\n" + CompleteLineStart ) );
 			}
 		}
 	}

@@ -82,10 +82,10 @@ namespace CalreVik.Templates
 				_template[0] = _firstLineTabsString + _lineStart;
 	
 			string value;
-			string initialValue = Environment.NewLine + _tabsString + _lineStart;
+			string newLineValue = Environment.NewLine + _tabsString + _lineStart;
 			for( int j = 0; j < indexes.Length; j++ )
 			{
-				_template[indexes[j]] = initialValue;
+				_template[indexes[j]] = newLineValue;
 			}
 
 			for( int i = 1; i < _placeHolders.Length; i++ )
@@ -153,13 +153,13 @@ namespace CalreVik.Templates
 			while( amount > 0 )
 			{
 				next = Int32.MaxValue;
-				for( int i2 = 0; i2 < amountPH; i2++ )
+				for( int ph = 0; ph < amountPH; ph++ )
 				{
 					// At one position the longest placeholder, sorted last, wins.
-					if( nextPositions[i2] >= 0 && nextPositions[i2] <= next )
+					if( nextPositions[ph] >= 0 && nextPositions[ph] <= next )
 					{
-						next = nextPositions[i2];
-						index = i2;
+						next = nextPositions[ph];
+						index = ph;
 					}
 				}
 				nextPositions[index] = text.IndexOf( _placeHolders[index], nextPositions[index] + 1 );
@@ -170,12 +170,12 @@ namespace CalreVik.Templates
 				textFragments.Add( null );
 				currentPos = next + _placeHolders[index].Length;
 				// Occurrences that overlap the match are skipped.
-				for( int i2 = 0; i2 < amountPH; i2++ )
+				for( int ph = 0; ph < amountPH; ph++ )
 				{
-					if( nextPositions[i2] >= 0 && nextPositions[i2] < currentPos )
+					if( nextPositions[ph] >= 0 && nextPositions[ph] < currentPos )
 					{
-						nextPositions[i2] = text.IndexOf( _placeHolders[i2], currentPos );
-						if( nextPositions[i2] == -1 ) amount--;
+						nextPositions[ph] = text.IndexOf( _placeHolders[ph], currentPos );
+						if( nextPositions[ph] == -1 ) amount--;
 					}
 				}
 			}
@@ -183,10 +183,10 @@ namespace CalreVik.Templates
 				textFragments.Add( text.Substring( currentPos ) );
 
 			_positions = new int[amountPH][];
-			for( int i2 = 0; i2 < amountPH; i2++ )
+			for( int ph = 0; ph < amountPH; ph++ )
 			{
-				_positions[i2] = new int[usedPositions[i2].Count];
-				usedPositions[i2].CopyTo( _positions[i2] );
+				_positions[ph] = new int[usedPositions[ph].Count];
+				usedPositions[ph].CopyTo( _positions[ph] );
 			}
 
 			_template = new string[textFragments.Count];

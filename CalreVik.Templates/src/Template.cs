@@ -90,25 +90,25 @@ namespace CalreVik.Templates
 		public static RawTemplate GetRawTemplate( TemplateSource sourceKind, string template, string[] placeHolders )
 		{
 			RawTemplate rawTemplate;
-			string txtTempl;
+			string cacheKey;
 			if( sourceKind == TemplateSource.Text )
 			{
 				// The prefixes keep literal text and file paths separate in the cache, and
 				// embedded resource names are stored without a prefix.
-				txtTempl = "Text:" + template;
-				rawTemplate = (RawTemplate)_templates[ txtTempl ];
+				cacheKey = "Text:" + template;
+				rawTemplate = (RawTemplate)_templates[ cacheKey ];
 				if( rawTemplate == null )
 				{
 					// Placeholders from later calls with the same key are ignored, because the
 					// first parse is reused.
 					rawTemplate = new RawTemplate( template, placeHolders );
-					_templates[ txtTempl ] = rawTemplate;
+					_templates[ cacheKey ] = rawTemplate;
 				}
 			}
 			else
 			{
-				txtTempl = "File:" + template;
-				rawTemplate = (RawTemplate)_templates[ txtTempl ];
+				cacheKey = "File:" + template;
+				rawTemplate = (RawTemplate)_templates[ cacheKey ];
 				if( rawTemplate == null )
 				{
 					// The stream is closed when the reader is disposed.
@@ -117,7 +117,7 @@ namespace CalreVik.Templates
 					{
 						rawTemplate = new RawTemplate( sr.ReadToEnd(), placeHolders );
 					}
-					_templates[ txtTempl ] = rawTemplate;
+					_templates[ cacheKey ] = rawTemplate;
 				}
 			}
 			
