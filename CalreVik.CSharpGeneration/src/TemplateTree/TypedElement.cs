@@ -71,13 +71,13 @@ namespace CalreVik.CSharpGeneration.TemplateTree
         /// Orders elements by name for sorting. Any non-TypedElement compares as equal, and a null
         /// Name on this instance throws.
         /// </summary>
-        int IComparable.CompareTo(object otherProperty)
+        int IComparable.CompareTo(object other)
         {
             int result = 0;
-            TypedElement att = otherProperty as TypedElement;
-            if (att != null)
+            TypedElement otherElement = other as TypedElement;
+            if (otherElement != null)
             {
-                result = this.Name.CompareTo(att.Name);
+                result = this.Name.CompareTo(otherElement.Name);
             }
 
             return result;
