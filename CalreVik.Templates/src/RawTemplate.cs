@@ -19,7 +19,6 @@ namespace CalreVik.Templates
 
 		public RawTemplate( string template, string[] placeHolders)
 		{
-			RawTemplate _this = this;
 			_placeHolders = new String[placeHolders.Length + 1];
 			_phValues = new String[placeHolders.Length + 1];
 			
@@ -33,7 +32,7 @@ namespace CalreVik.Templates
 			Array.Sort( _placeHolders );
 
 			// Carriage returns are removed so CRLF input splits only on the newline entry.
-			_this.CreateTemplate( template.Replace( "\r", String.Empty ) );
+			CreateTemplate( template.Replace( "\r", String.Empty ) );
 			_changed = true;
 		}
 
@@ -62,18 +61,16 @@ namespace CalreVik.Templates
 
 		object ICloneable.Clone()
 		{
-			RawTemplate _this = this;
-			return _this.Clone();
+			return Clone();
 		}
 
 		#endregion
 		
 		public void AppendTo( StringBuilder sb )
 		{
-			RawTemplate _this = this;
 			// Fragments are rebuilt only after a value or setting changes; AppendTo and ToString
 			// share this guard.
-			if( _changed ) _this.AssignPHValues();
+			if( _changed ) AssignPHValues();
 			sb.Append( String.Join( String.Empty, _template ) );
 		}
 
@@ -85,10 +82,10 @@ namespace CalreVik.Templates
 				_template[0] = _firstLineTabsString + _lineStart;
 	
 			string value;
-			string initialValue = Environment.NewLine + _tabsString + _lineStart;
+			string newLineValue = Environment.NewLine + _tabsString + _lineStart;
 			for( int j = 0; j < indexes.Length; j++ )
 			{
-				_template[indexes[j]] = initialValue;
+				_template[indexes[j]] = newLineValue;
 			}
 
 			for( int i = 1; i < _placeHolders.Length; i++ )
@@ -156,13 +153,13 @@ namespace CalreVik.Templates
 			while( amount > 0 )
 			{
 				next = Int32.MaxValue;
-				for( int i2 = 0; i2 < amountPH; i2++ )
+				for( int ph = 0; ph < amountPH; ph++ )
 				{
 					// At one position the longest placeholder, sorted last, wins.
-					if( nextPositions[i2] >= 0 && nextPositions[i2] <= next )
+					if( nextPositions[ph] >= 0 && nextPositions[ph] <= next )
 					{
-						next = nextPositions[i2];
-						index = i2;
+						next = nextPositions[ph];
+						index = ph;
 					}
 				}
 				nextPositions[index] = text.IndexOf( _placeHolders[index], nextPositions[index] + 1 );
@@ -173,12 +170,12 @@ namespace CalreVik.Templates
 				textFragments.Add( null );
 				currentPos = next + _placeHolders[index].Length;
 				// Occurrences that overlap the match are skipped.
-				for( int i2 = 0; i2 < amountPH; i2++ )
+				for( int ph = 0; ph < amountPH; ph++ )
 				{
-					if( nextPositions[i2] >= 0 && nextPositions[i2] < currentPos )
+					if( nextPositions[ph] >= 0 && nextPositions[ph] < currentPos )
 					{
-						nextPositions[i2] = text.IndexOf( _placeHolders[i2], currentPos );
-						if( nextPositions[i2] == -1 ) amount--;
+						nextPositions[ph] = text.IndexOf( _placeHolders[ph], currentPos );
+						if( nextPositions[ph] == -1 ) amount--;
 					}
 				}
 			}
@@ -186,10 +183,10 @@ namespace CalreVik.Templates
 				textFragments.Add( text.Substring( currentPos ) );
 
 			_positions = new int[amountPH][];
-			for( int i2 = 0; i2 < amountPH; i2++ )
+			for( int ph = 0; ph < amountPH; ph++ )
 			{
-				_positions[i2] = new int[usedPositions[i2].Count];
-				usedPositions[i2].CopyTo( _positions[i2] );
+				_positions[ph] = new int[usedPositions[ph].Count];
+				usedPositions[ph].CopyTo( _positions[ph] );
 			}
 
 			_template = new string[textFragments.Count];
@@ -198,8 +195,7 @@ namespace CalreVik.Templates
 
 		public override string ToString()
 		{
-			RawTemplate _this = this;
-			if( _changed ) _this.AssignPHValues();
+			if( _changed ) AssignPHValues();
 			return String.Join( String.Empty, _template );
 		}
 
