@@ -46,25 +46,25 @@ namespace CalreVik.ExpertSystem
 			string verboseLevel = docElem.GetAttribute("verboseLevel");
 			XmlNode inputModelProviderNode;
 			XmlNode expertSystemNode;
-			ClassSpec imodelSpec;
+			ClassSpec inputModelProviderSpec;
 			ClassSpec expertSystemSpec;
-			Assembly imodelAssembly;
+			Assembly inputModelProviderAssembly;
 			Assembly expertSysAssembly;
-			IModelProvider imodel;
+			IModelProvider inputModelProvider;
 			Type expertSysType;
 			Environment environment;
 			ConstructorInfo expertConstructor;
 			Expert expert;
 
 			inputModelProviderNode = docElem.SelectSingleNode("inputModelProvider");
-			imodelSpec = new ClassSpec(inputModelProviderNode);
+			inputModelProviderSpec = new ClassSpec(inputModelProviderNode);
 			expertSystemNode = docElem.SelectSingleNode("expertSystem");
 			expertSystemSpec = new ClassSpec(expertSystemNode);
 
-			imodelAssembly = Assembly.LoadFrom(imodelSpec.DllPath);
+			inputModelProviderAssembly = Assembly.LoadFrom(inputModelProviderSpec.DllPath);
 			expertSysAssembly = Assembly.LoadFrom(expertSystemSpec.DllPath);
 
-			imodel = (IModelProvider)imodelAssembly.CreateInstance(imodelSpec.FullClassName);
+			inputModelProvider = (IModelProvider)inputModelProviderAssembly.CreateInstance(inputModelProviderSpec.FullClassName);
 			expertSysType = expertSysAssembly.GetType(expertSystemSpec.FullClassName);
 
 			environment = new Environment(expertSystemSpec.Parameters);
@@ -75,7 +75,7 @@ namespace CalreVik.ExpertSystem
 				Console.WriteLine("Expert System Engine: Verbose mode ON; level: " + verboseLevel);
 				environment.VerboseLevel = UInt16.Parse(verboseLevel);
 			}
-			environment.InputModel = imodel.GetModel(imodelSpec.Parameters);
+			environment.InputModel = inputModelProvider.GetModel(inputModelProviderSpec.Parameters);
 			// The expert class must have a public constructor taking exactly one Environment.
 			expertConstructor = expertSysType.GetConstructor(new Type[] { typeof(Environment) });
 			expert = (Expert)expertConstructor.Invoke(new object[] { environment });
