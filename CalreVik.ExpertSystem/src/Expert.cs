@@ -101,8 +101,7 @@ namespace CalreVik.ExpertSystem
 		{
 			foreach (Rule rule in _rules)
 			{
-				Type ruleType = rule.GetType();
-				MemberInfo[] members = ruleType.FindMembers(MemberTypes.Field | MemberTypes.Property, BindingFlags.Instance | BindingFlags.Public, null, null);
+				MemberInfo[] members = rule.GetType().FindMembers(MemberTypes.Field | MemberTypes.Property, BindingFlags.Instance | BindingFlags.Public, null, null);
 				for (int idx = 0, len = members.Length; idx < len; idx++)
 				{
 					MemberInfo mi = members[idx];
@@ -246,13 +245,13 @@ namespace CalreVik.ExpertSystem
 
 		public void Process()
 		{
-			int idx = 0;
-			while (idx < SAFETY_LIMIT && ExecuteNextRule() != null)
+			int executedRules = 0;
+			while (executedRules < SAFETY_LIMIT && ExecuteNextRule() != null)
 			{
-				idx++;
+				executedRules++;
 			}
 			// Reaching the limit only prints a message; Process still returns normally.
-			if (idx >= SAFETY_LIMIT)
+			if (executedRules >= SAFETY_LIMIT)
 			{
 				Console.WriteLine("The maximum allowed number of rules executed in an iteration was exceeded.");
 			}
