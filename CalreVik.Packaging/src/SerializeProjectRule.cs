@@ -42,9 +42,9 @@ namespace CalreVik.Packaging
 
 #region Serialize Project
 		StreamWriter outStream;	
-		string project=currentProject.ToString();
+		string projectText=currentProject.ToString();
 		// An empty template writes no project file, but the source files are still written.
-		if (project!=null && project!="")
+		if (projectText!=null && projectText!="")
 		{				
 			// Serialize the project file
 			Helper.EnsurePathExistence(targetPath);
@@ -55,7 +55,7 @@ namespace CalreVik.Packaging
 							currentProject.FileName));
 			try
 			{
-				outStream.Write(project);
+				outStream.Write(projectText);
 			}
 			finally
 			{
