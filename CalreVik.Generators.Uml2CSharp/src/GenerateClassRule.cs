@@ -23,16 +23,16 @@ namespace CalreVik.Generators.Uml2CSharp
 		
 		public override void Execute (Environment env)
 		{
-			Uml2.Class c = (Uml2.Class)env.CurrentInputElement;
+			Uml2.Class umlClass = (Uml2.Class)env.CurrentInputElement;
 			Project project = (Project)env.CurrentOutputElement;
 			CSharpGeneration.TemplateTree.Class templateClass;
 			templateClass = new CSharpGeneration.TemplateTree.Class();
-			templateClass.Name = c.Name;
-			templateClass.Visibility = Helper.UmlVisibilityKind2TT(c.Visibility);
-			templateClass.IsAbstract = c.IsAbstract;
+			templateClass.Name = umlClass.Name;
+			templateClass.Visibility = Helper.UmlVisibilityKind2TT(umlClass.Visibility);
+			templateClass.IsAbstract = umlClass.IsAbstract;
 			// A UML leaf class cannot be specialized, which is what sealed means in C#.
-			templateClass.IsSealed = c.IsLeaf;
-			Uml2.Package package = c.Package;
+			templateClass.IsSealed = umlClass.IsLeaf;
+			Uml2.Package package = umlClass.Package;
 			if(package != null)
 			{
 				// UML separates qualified names with "::", so "Model::Core" becomes the namespace

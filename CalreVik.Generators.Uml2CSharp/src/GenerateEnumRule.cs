@@ -24,19 +24,19 @@ namespace CalreVik.Generators.Uml2CSharp
 		
 		public override void Execute (Environment env)
 		{
-			Uml2.Enumeration c = (Uml2.Enumeration)env.CurrentInputElement;
+			Uml2.Enumeration umlEnum = (Uml2.Enumeration)env.CurrentInputElement;
 			Project project = (Project)env.CurrentOutputElement;
 			CSharpGeneration.TemplateTree.Enumeration templateEnum;
 			templateEnum = new CSharpGeneration.TemplateTree.Enumeration();
-			templateEnum.Name = c.Name;
-			templateEnum.Visibility = Helper.UmlVisibilityKind2TT(c.Visibility);
-			Uml2.Package package = c.Package;
+			templateEnum.Name = umlEnum.Name;
+			templateEnum.Visibility = Helper.UmlVisibilityKind2TT(umlEnum.Visibility);
+			Uml2.Package package = umlEnum.Package;
 			if(package != null)
 			{
 				templateEnum.Namespace = package.QualifiedName.Replace("::",".");
 			}
 			// An enumeration with no literals still produces a file, with an empty body.
-			foreach(Uml2.EnumerationLiteral literal in c.OwnedLiteral)
+			foreach(Uml2.EnumerationLiteral literal in umlEnum.OwnedLiteral)
 			{
 				templateEnum.Literals.Add(literal.Name);
 			}

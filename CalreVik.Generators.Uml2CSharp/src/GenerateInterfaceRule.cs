@@ -24,13 +24,13 @@ namespace CalreVik.Generators.Uml2CSharp
 		
 		public override void Execute (Environment env)
 		{
-			Uml2.Interface i = (Uml2.Interface)env.CurrentInputElement;
+			Uml2.Interface umlInterface = (Uml2.Interface)env.CurrentInputElement;
 			Project project = (Project)env.CurrentOutputElement;
 			CSharpGeneration.TemplateTree.Interface templateInterface;
 			templateInterface = new CSharpGeneration.TemplateTree.Interface();
-			templateInterface.Name = i.Name;
-			templateInterface.Visibility = Helper.UmlVisibilityKind2TT(i.Visibility);
-			Uml2.Package package = i.Package;
+			templateInterface.Name = umlInterface.Name;
+			templateInterface.Visibility = Helper.UmlVisibilityKind2TT(umlInterface.Visibility);
+			Uml2.Package package = umlInterface.Package;
 			if(package != null)
 			{
 				templateInterface.Namespace = package.QualifiedName.Replace("::",".");
