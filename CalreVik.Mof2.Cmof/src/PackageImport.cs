@@ -1,80 +1,35 @@
 using System;
-
 using CalreVik.Mof2.Collections;
+using CalreVik.Xmi2;
 
 namespace CalreVik.Mof2.Cmof
 {
-    /// <summary>
-    /// A directed relationship from an importing namespace (the source) to an imported package (the
-    /// target).
-    /// </summary>
-    internal class __ImplPackageImport : __ImplDirectedRelationship, PackageImport
-    {
-        internal __ImplPackageImport()
-        {
-        }
+	#region Interface
 
-        Package PackageImport.ImportedPackage
-        {
-            // Reads null until the setter has run at least once.
-            get { return _importedPackage == null ? null : (Package)_importedPackage.Value; }
-            
-            set
-            {
-                // The slot is created and registered with Target only on the first set, so Target
-                // never holds more than one imported-package slot.
-                if(_importedPackage == null)
-                {
-                    _importedPackage = new SingleValueCollection();
-                    Target.AddSubcollection(_importedPackage);
-                }
+	/// <summary>
+	/// Import of a package's members into a namespace, with a visibility.
+	/// </summary>
+	public interface PackageImport : DirectedRelationship, ICloneable
+	{
+		#region Properties
 
-                _importedPackage.Value = value;
-            }
-        }
+		VisibilityKind Visibility { get; set; }
 
-        Namespace PackageImport.ImportingNamespace
-        {
-            get { return _importingNamespace == null ? null : (Namespace)_importingNamespace.Value; }
+		/// <summary>
+		/// The importing namespace is the source and the imported package the target.
+		/// </summary>
+		Namespace ImportingNamespace { get; set; }
 
-            set
-            {
-                // On the first set, the slot joins Source. Later sets replace the value inside
-                // that same slot.
-                if(_importingNamespace == null)
-                {
-                    _importingNamespace = new SingleValueCollection();
-                    Source.AddSubcollection(_importingNamespace);
-                }
+		Package ImportedPackage { get; set; }
 
-                _importingNamespace.Value = value;
-                // The importing namespace is also the owner of this import.
-                _owner = value;
-            }
-        }
+		#endregion
 
-        VisibilityKind PackageImport.Visibility
-        {
-            get { return _visibility; }
-            set { _visibility = value; }
-        }
+		#region Methods
 
-        object ICloneable.Clone()
-        {
-            return Clone();
-        }
+		PackageImport Clone();
 
-        public new PackageImport Clone()
-        {
-            __ImplPackageImport result = new __ImplPackageImport();
-            result._visibility = _visibility;
-            ((PackageImport)result).ImportedPackage = ((PackageImport)this).ImportedPackage;
-            ((PackageImport)result).ImportingNamespace = ((PackageImport)this).ImportingNamespace;
-            return result;
-        }
+		#endregion
+	}
 
-        private VisibilityKind _visibility;
-        private SingleValueCollection _importingNamespace;
-        private SingleValueCollection _importedPackage;
-    }
+	#endregion
 }
