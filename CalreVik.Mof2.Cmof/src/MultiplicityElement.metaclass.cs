@@ -18,7 +18,7 @@ namespace CalreVik.Mof2.Cmof
       /// Multivalued only when the upper bound exceeds one, so bounds 0..1 and 1..1 are
       /// single-valued.
       /// </summary>
-      bool MultiplicityElement.IsMultivalued { get { return (((MultiplicityElement)this).Upper > (UnlimitedNatural)1u); } }
+      bool MultiplicityElement.IsMultivalued { get { return (((MultiplicityElement)this).Upper > 1u); } }
 
       bool MultiplicityElement.IsOrdered { get { return _isOrdered; } set { _isOrdered = value; } }
 
@@ -26,7 +26,7 @@ namespace CalreVik.Mof2.Cmof
          : base()
       {
          _lower = 1;
-         _upper = (UnlimitedNatural)1u;
+         _upper = 1u;
          _isUnique = true;
       }
 
