@@ -1741,8 +1741,7 @@ namespace CalreVik.Mof2.Cmof.Serialization
         /// </summary>
         private object DeserializeCmof_DataType()
         {
-            DataType current = Create.DataType();
-            return current;
+            return Create.DataType();
         }
 
         private object DeserializeCmof_Enumeration()
@@ -1976,14 +1975,12 @@ namespace CalreVik.Mof2.Cmof.Serialization
 
         private object DeserializeCmof_PrimitiveType()
         {
-            PrimitiveType current = Create.PrimitiveType();
-            return current;
+            return Create.PrimitiveType();
         }
 
         private object DeserializeCmof_Property()
         {
-            Property current = Create.Property();
-            return current;
+            return Create.Property();
         }
 
         /// <summary>
