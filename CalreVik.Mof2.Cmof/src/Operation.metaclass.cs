@@ -100,9 +100,9 @@ namespace CalreVik.Mof2.Cmof
          {
             target.Precondition.Add(precondition.Clone());
          }
-         foreach (Operation redefinedElement in source.RedefinedOperation)
+         foreach (Operation redefinedOperation in source.RedefinedOperation)
          {
-            target.RedefinedOperation.Add(redefinedElement);
+            target.RedefinedOperation.Add(redefinedOperation);
          }
          foreach (Type raisedException in source.RaisedException)
          {
