@@ -64,7 +64,7 @@ namespace CalreVik.Mof2.Cmof
             return Clone();
         }
 
-        public new PackageImport Clone()
+        public PackageImport Clone()
         {
             __ImplPackageImport result = new __ImplPackageImport();
             result._visibility = _visibility;

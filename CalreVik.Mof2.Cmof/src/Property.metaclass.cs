@@ -157,7 +157,7 @@ namespace CalreVik.Mof2.Cmof
         /// Comments and multiplicity properties are copied first, then the property's own properties,
         /// then the name.
         /// </summary>
-        public new Property Clone()
+        public Property Clone()
         {
             __ImplProperty result = new __ImplProperty();
 

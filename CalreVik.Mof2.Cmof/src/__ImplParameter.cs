@@ -30,7 +30,7 @@ namespace CalreVik.Mof2.Cmof
         /// The name, the element properties, the multiplicity properties and then the parameter's
         /// own properties are copied into a new instance.
         /// </summary>
-        public new Parameter Clone()
+        public Parameter Clone()
         {
             __ImplParameter result = new __ImplParameter();
 
