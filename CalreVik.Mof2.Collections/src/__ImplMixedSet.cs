@@ -68,7 +68,7 @@ namespace CalreVik.Mof2.Collections
       {
         if (_subcollections == null)
         {
-          _subcollections = new ArrayList(2);
+          _subcollections = new ArrayList(__ImplUnionSet.SUBCOLLECTIONS_SIZE);
         }
         return _subcollections;
       }
@@ -80,7 +80,7 @@ namespace CalreVik.Mof2.Collections
       {
         if (_elements == null)
         {
-          _elements = new ArrayList(8);
+          _elements = new ArrayList(__ImplBasicSet.ELEMENTS_SIZE);
         }
         return _elements;
       }
