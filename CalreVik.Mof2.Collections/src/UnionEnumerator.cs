@@ -70,7 +70,7 @@ namespace CalreVik.Mof2.Collections
         }
         else
         {
-          enumerators.Add(((IEnumerable)subcol).GetEnumerator());
+          enumerators.Add(subcol.GetEnumerator());
         }
       }
     }

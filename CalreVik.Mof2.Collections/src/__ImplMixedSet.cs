@@ -312,7 +312,7 @@ namespace CalreVik.Mof2.Collections
       {
         foreach (Collection col in _subcollections)
         {
-          ((IList)col).Clear();
+          col.Clear();
         }
       }
     }

@@ -140,7 +140,7 @@ namespace CalreVik.Mof2.Collections
       while (i < oldCount)
       {
         Collection col = (Collection)_subcollections[i];
-        ((IList)col).Remove(element);
+        col.Remove(element);
         if (oldCount != _subcollections.Count)
           oldCount = _subcollections.Count;
         else
@@ -212,7 +212,7 @@ namespace CalreVik.Mof2.Collections
     {
       foreach (Collection col in _subcollections)
       {
-        ((IList)col).Clear();
+        col.Clear();
       }
     }
 
