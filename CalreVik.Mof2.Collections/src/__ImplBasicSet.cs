@@ -218,8 +218,7 @@ namespace CalreVik.Mof2.Collections
     {
       if (_elements != null)
       {
-        bool hadElements = (_elements.Count > 0);
-        if (hadElements == true)
+        if (_elements.Count > 0)
         {
           // Removing an absent element changes nothing. The event fires only if the set becomes
           // empty.

@@ -262,8 +262,7 @@ namespace CalreVik.Mof2.Collections
     {
       if (_elements != null)
       {
-        bool hadElements = (_elements.Count > 0);
-        if (hadElements == true)
+        if (_elements.Count > 0)
         {
           _elements.Remove(element);
           if (_elements.Count == 0)
@@ -300,8 +299,7 @@ namespace CalreVik.Mof2.Collections
     {
       if (_elements != null)
       {
-        bool hadElements = (_elements.Count > 0);
-        if (hadElements == true)
+        if (_elements.Count > 0)
         {
           _elements.Clear();
           // Subcollections report their own clearing through the handler.
