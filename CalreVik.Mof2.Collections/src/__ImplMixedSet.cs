@@ -68,7 +68,7 @@ namespace CalreVik.Mof2.Collections
       {
         if (_subcollections == null)
         {
-          _subcollections = new ArrayList(2);
+          _subcollections = new ArrayList(__ImplUnionSet.SUBCOLLECTIONS_SIZE);
         }
         return _subcollections;
       }
@@ -80,7 +80,7 @@ namespace CalreVik.Mof2.Collections
       {
         if (_elements == null)
         {
-          _elements = new ArrayList(8);
+          _elements = new ArrayList(__ImplBasicSet.ELEMENTS_SIZE);
         }
         return _elements;
       }
@@ -262,8 +262,7 @@ namespace CalreVik.Mof2.Collections
     {
       if (_elements != null)
       {
-        bool hadElements = (_elements.Count > 0);
-        if (hadElements == true)
+        if (_elements.Count > 0)
         {
           _elements.Remove(element);
           if (_elements.Count == 0)
@@ -300,8 +299,7 @@ namespace CalreVik.Mof2.Collections
     {
       if (_elements != null)
       {
-        bool hadElements = (_elements.Count > 0);
-        if (hadElements == true)
+        if (_elements.Count > 0)
         {
           _elements.Clear();
           // Subcollections report their own clearing through the handler.
@@ -312,7 +310,7 @@ namespace CalreVik.Mof2.Collections
       {
         foreach (Collection col in _subcollections)
         {
-          ((IList)col).Clear();
+          col.Clear();
         }
       }
     }
