@@ -75,7 +75,7 @@ namespace CalreVik.Uml2.Serialization
 		private string _interfaceRealizationType;
 		private string _implEnumeration;
 		private string _implEnumerationLiteral;
-		private string _implCalreVikMof2Ns;
+		private string _implCalreVikUml2Ns;
 		private string _implExpression;
 		private string _implExtend;
 		private string _implExtension;
@@ -4561,7 +4561,7 @@ namespace CalreVik.Uml2.Serialization
 			_implEnumerationLiteral = NT.Add("__ImplEnumerationLiteral");
 			// The .NET namespace of the model types. GetXmlNs and GetXmlPrefix translate it to the
 			// UML namespace and prefix.
-			_implCalreVikMof2Ns = NT.Add("CalreVik.Uml2");
+			_implCalreVikUml2Ns = NT.Add("CalreVik.Uml2");
 			_implExpression = NT.Add("__ImplExpression");
 			_implExtend = NT.Add("__ImplExtend");
 			_implExtension = NT.Add("__ImplExtension");
@@ -4592,7 +4592,7 @@ namespace CalreVik.Uml2.Serialization
 		/// </summary>
 		protected override string GetXmlNs(string implNs)
 		{
-			if (ReferenceEquals(implNs, _implCalreVikMof2Ns))
+			if (ReferenceEquals(implNs, _implCalreVikUml2Ns))
 			{
 				return _umlNs;
 			}
@@ -4600,7 +4600,7 @@ namespace CalreVik.Uml2.Serialization
 		}
 		protected override string GetXmlPrefix(string implNs)
 		{
-			if (ReferenceEquals(implNs, _implCalreVikMof2Ns))
+			if (ReferenceEquals(implNs, _implCalreVikUml2Ns))
 			{
 				return _umlPrefix;
 			}
@@ -4761,7 +4761,7 @@ namespace CalreVik.Uml2.Serialization
 		/// </summary>
 		protected override void SerializeObject(object current, string implNs, string implClass)
 		{
-			if (ReferenceEquals(implNs, _implCalreVikMof2Ns))
+			if (ReferenceEquals(implNs, _implCalreVikUml2Ns))
 			{
 				CalreVik.Uml2.Serialization.ISerializableXmi2 item = (CalreVik.Uml2.Serialization.ISerializableXmi2) current;
 				item.SerializeAttributes(this);
