@@ -1716,9 +1716,9 @@ namespace CalreVik.Uml2.Serialization
 					object val = oarr[i];
 					// The Contains check means that completing the same element again, or listing
 					// an id twice, does not produce duplicate members.
-					if (!((System.Collections.IList) current.MemberEnd).Contains(val))
+					if (!current.MemberEnd.Contains(val))
 					{
-						((System.Collections.IList) current.MemberEnd).Add(val);
+						current.MemberEnd.Add(val);
 					}
 				}
 				return true;
@@ -1729,9 +1729,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.NavigableOwnedEnd).Contains(val))
+					if (!current.NavigableOwnedEnd.Contains(val))
 					{
-						((System.Collections.IList) current.NavigableOwnedEnd).Add(val);
+						current.NavigableOwnedEnd.Add(val);
 					}
 				}
 				return true;
@@ -1751,9 +1751,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.OwnedParameter).Contains(val))
+					if (!current.OwnedParameter.Contains(val))
 					{
-						((System.Collections.IList) current.OwnedParameter).Add(val);
+						current.OwnedParameter.Add(val);
 					}
 				}
 				return true;
@@ -1781,9 +1781,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.SuperClass).Contains(val))
+					if (!current.SuperClass.Contains(val))
 					{
-						((System.Collections.IList) current.SuperClass).Add(val);
+						current.SuperClass.Add(val);
 					}
 				}
 				return true;
@@ -1803,9 +1803,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedClassifier).Contains(val))
+					if (!current.RedefinedClassifier.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedClassifier).Add(val);
+						current.RedefinedClassifier.Add(val);
 					}
 				}
 				return true;
@@ -1820,9 +1820,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.AnnotatedElement).Contains(val))
+					if (!current.AnnotatedElement.Contains(val))
 					{
-						((System.Collections.IList) current.AnnotatedElement).Add(val);
+						current.AnnotatedElement.Add(val);
 					}
 				}
 				return true;
@@ -1843,9 +1843,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.ConstrainedElement).Contains(val))
+					if (!current.ConstrainedElement.Contains(val))
 					{
-						((System.Collections.IList) current.ConstrainedElement).Add(val);
+						current.ConstrainedElement.Add(val);
 					}
 				}
 				return true;
@@ -1871,9 +1871,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.End).Contains(val))
+					if (!current.End.Contains(val))
 					{
-						((System.Collections.IList) current.End).Add(val);
+						current.End.Add(val);
 					}
 				}
 			}
@@ -1895,9 +1895,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.Client).Contains(val))
+					if (!current.Client.Contains(val))
 					{
-						((System.Collections.IList) current.Client).Add(val);
+						current.Client.Add(val);
 					}
 				}
 				return true;
@@ -1908,9 +1908,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.Supplier).Contains(val))
+					if (!current.Supplier.Contains(val))
 					{
-						((System.Collections.IList) current.Supplier).Add(val);
+						current.Supplier.Add(val);
 					}
 				}
 				return true;
@@ -1988,9 +1988,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.ExtensionLocation).Contains(val))
+					if (!current.ExtensionLocation.Contains(val))
 					{
-						((System.Collections.IList) current.ExtensionLocation).Add(val);
+						current.ExtensionLocation.Add(val);
 					}
 				}
 				return true;
@@ -2029,9 +2029,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedInterface).Contains(val))
+					if (!current.RedefinedInterface.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedInterface).Add(val);
+						current.RedefinedInterface.Add(val);
 					}
 				}
 				return true;
@@ -2154,9 +2154,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RaisedException).Contains(val))
+					if (!current.RaisedException.Contains(val))
 					{
-						((System.Collections.IList) current.RaisedException).Add(val);
+						current.RaisedException.Add(val);
 					}
 				}
 				return true;
@@ -2167,9 +2167,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedOperation).Contains(val))
+					if (!current.RedefinedOperation.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedOperation).Add(val);
+						current.RedefinedOperation.Add(val);
 					}
 				}
 				return true;
@@ -2304,9 +2304,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedProperty).Contains(val))
+					if (!current.RedefinedProperty.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedProperty).Add(val);
+						current.RedefinedProperty.Add(val);
 					}
 				}
 				return true;
@@ -2317,9 +2317,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.SubsettedProperty).Contains(val))
+					if (!current.SubsettedProperty.Contains(val))
 					{
-						((System.Collections.IList) current.SubsettedProperty).Add(val);
+						current.SubsettedProperty.Add(val);
 					}
 				}
 				return true;
@@ -2378,9 +2378,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.Subject).Contains(val))
+					if (!current.Subject.Contains(val))
 					{
-						((System.Collections.IList) current.Subject).Add(val);
+						current.Subject.Add(val);
 					}
 				}
 				return true;
@@ -3813,7 +3813,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedEnd))
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
-				((System.Collections.IList) current.OwnedEnd).Add(val);
+				current.OwnedEnd.Add(val);
 				// Sets the back-reference so the end knows its owning association without waiting
 				// for the completion pass.
 				val.OwningAssociation = current;
@@ -3829,7 +3829,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedParameter))
 			{
 				CalreVik.Uml2.Parameter val = (CalreVik.Uml2.Parameter) IdentifyAndDeserializeElement(_umlNs, _parameterType);
-				((System.Collections.IList) current.OwnedParameter).Add(val);
+				current.OwnedParameter.Add(val);
 				val.Owner = current;
 			}
 			else
@@ -3843,7 +3843,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _interfaceRealization))
 			{
 				CalreVik.Uml2.InterfaceRealization val = (CalreVik.Uml2.InterfaceRealization) IdentifyAndDeserializeElement(_umlNs, _interfaceRealizationType);
-				((System.Collections.IList) current.InterfaceRealization).Add(val);
+				current.InterfaceRealization.Add(val);
 				// Links both directions at once: the realization is added to the classifier, and
 				// the classifier is recorded as its implementer.
 				val.ImplementingClassifier = current;
@@ -3862,19 +3862,19 @@ namespace CalreVik.Uml2.Serialization
 				// the implementation type. A nested classifier from another implementation would
 				// throw InvalidCastException.
 				CalreVik.Uml2.Classifier val = (CalreVik.Uml2.Classifier) IdentifyAndDeserializeElement(_umlNs, _classifierType);
-				((System.Collections.IList) current.NestedClassifier).Add(val);
+				current.NestedClassifier.Add(val);
 				((CalreVik.Uml2.__ImplClassifier) val).Class = current;
 			}
 			else if (ReferenceEquals(prop, _ownedAttribute))
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
-				((System.Collections.IList) current.OwnedAttribute).Add(val);
+				current.OwnedAttribute.Add(val);
 				val.Class = current;
 			}
 			else if (ReferenceEquals(prop, _ownedOperation))
 			{
 				CalreVik.Uml2.Operation val = (CalreVik.Uml2.Operation) IdentifyAndDeserializeElement(_umlNs, _operationType);
-				((System.Collections.IList) current.OwnedOperation).Add(val);
+				current.OwnedOperation.Add(val);
 				val.Class = current;
 			}
 			else
@@ -3913,7 +3913,7 @@ namespace CalreVik.Uml2.Serialization
 				// Specific is set before the generalization is added to the collection, so the
 				// object is fully linked when it joins the list.
 				val.Specific = current;
-				((System.Collections.IList) current.Generalization).Add(val);
+				current.Generalization.Add(val);
 			}
 			else if (ReferenceEquals(prop, _ownedUseCase))
 			{
@@ -3921,7 +3921,7 @@ namespace CalreVik.Uml2.Serialization
 				// __ImplUseCase.
 				CalreVik.Uml2.__ImplUseCase val = (CalreVik.Uml2.__ImplUseCase) IdentifyAndDeserializeElement(_umlNs, _useCaseType);
 				val.OwningClassifier = current;
-				((System.Collections.IList) current.OwnedUseCase).Add(val);
+				current.OwnedUseCase.Add(val);
 			}
 			else
 			{
@@ -3934,13 +3934,13 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedAttribute))
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
-				((System.Collections.IList) current.OwnedAttribute).Add(val);
+				current.OwnedAttribute.Add(val);
 				val.Datatype = current;
 			}
 			else if (ReferenceEquals(prop, _ownedOperation))
 			{
 				CalreVik.Uml2.Operation val = (CalreVik.Uml2.Operation) IdentifyAndDeserializeElement(_umlNs, _operationType);
-				((System.Collections.IList) current.OwnedOperation).Add(val);
+				current.OwnedOperation.Add(val);
 				val.Datatype = current;
 			}
 			else
@@ -3961,7 +3961,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _ownedComment))
 			{
-				((System.Collections.IList) current.OwnedComment).Add(IdentifyAndDeserializeElement(_umlNs, _commentType));
+				current.OwnedComment.Add(IdentifyAndDeserializeElement(_umlNs, _commentType));
 			}
 			else
 			{
@@ -3974,7 +3974,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedPort))
 			{
 				CalreVik.Uml2.Port val = (CalreVik.Uml2.Port) IdentifyAndDeserializeElement(_umlNs, _portType);
-				((System.Collections.IList) current.OwnedPort).Add(val);
+				current.OwnedPort.Add(val);
 			}
 			else
 			{
@@ -3987,7 +3987,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedLiteral))
 			{
 				CalreVik.Uml2.EnumerationLiteral val = (CalreVik.Uml2.EnumerationLiteral) IdentifyAndDeserializeElement(_umlNs, _enumerationLiteralType);
-				((System.Collections.IList) current.OwnedLiteral).Add(val);
+				current.OwnedLiteral.Add(val);
 				val.Enumeration = current;
 			}
 			else
@@ -4004,7 +4004,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _operand))
 			{
-				((System.Collections.IList) current.Operand).Add(IdentifyAndDeserializeElement(_umlNs, _valueSpecificationType));
+				current.Operand.Add(IdentifyAndDeserializeElement(_umlNs, _valueSpecificationType));
 			}
 			else
 			{
@@ -4056,18 +4056,18 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _nestedInterface))
 			{
 				CalreVik.Uml2.Interface val = (CalreVik.Uml2.Interface) IdentifyAndDeserializeElement(_umlNs, _interfaceType);
-				((System.Collections.IList) current.NestedInterface).Add(val);
+				current.NestedInterface.Add(val);
 			}
 			else if (ReferenceEquals(prop, _ownedAttribute))
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
-				((System.Collections.IList) current.OwnedAttribute).Add(val);
+				current.OwnedAttribute.Add(val);
 				val.Interface = current;
 			}
 			else if (ReferenceEquals(prop, _ownedOperation))
 			{
 				CalreVik.Uml2.Operation val = (CalreVik.Uml2.Operation) IdentifyAndDeserializeElement(_umlNs, _operationType);
-				((System.Collections.IList) current.OwnedOperation).Add(val);
+				current.OwnedOperation.Add(val);
 				val.Owner = current;
 			}
 			else
@@ -4093,14 +4093,14 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _packageImport))
 			{
 				CalreVik.Uml2.PackageImport val = (CalreVik.Uml2.PackageImport) IdentifyAndDeserializeElement(_umlNs, _packageImportType);
-				((System.Collections.IList) current.PackageImport).Add(val);
+				current.PackageImport.Add(val);
 				// An imported package records the namespace that imports it. Owned rules below get
 				// no such link.
 				val.ImportingNamespace = current;
 			}
 			else if (ReferenceEquals(prop, _ownedRule))
 			{
-				((System.Collections.IList) current.OwnedRule).Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
+				current.OwnedRule.Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
 			}
 			else
 			{
@@ -4121,11 +4121,11 @@ namespace CalreVik.Uml2.Serialization
 			}
 			else if (ReferenceEquals(prop, _postcondition))
 			{
-				((System.Collections.IList) current.Postcondition).Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
+				current.Postcondition.Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
 			}
 			else if (ReferenceEquals(prop, _precondition))
 			{
-				((System.Collections.IList) current.Precondition).Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
+				current.Precondition.Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
 			}
 			else
 			{
@@ -4138,13 +4138,13 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _nestedPackage))
 			{
 				CalreVik.Uml2.Package val = (CalreVik.Uml2.Package) IdentifyAndDeserializeElement(_umlNs, _packageType);
-				((System.Collections.IList) current.NestedPackage).Add(val);
+				current.NestedPackage.Add(val);
 				val.NestingPackage = current;
 			}
 			else if (ReferenceEquals(prop, _ownedType))
 			{
 				CalreVik.Uml2.Type val = (CalreVik.Uml2.Type) IdentifyAndDeserializeElement(_umlNs, _typeType);
-				((System.Collections.IList) current.OwnedType).Add(val);
+				current.OwnedType.Add(val);
 				// An owned type records its package. The type name is the general Type, so the
 				// concrete type comes from the element.
 				val.Package = current;
@@ -4152,7 +4152,7 @@ namespace CalreVik.Uml2.Serialization
 			else if (ReferenceEquals(prop, _packageMerge))
 			{
 				CalreVik.Uml2.PackageMerge val = (CalreVik.Uml2.PackageMerge) IdentifyAndDeserializeElement(_umlNs, _packageMergeType);
-				((System.Collections.IList) current.PackageMerge).Add(val);
+				current.PackageMerge.Add(val);
 				val.MergingPackage = current;
 			}
 			else
@@ -4190,19 +4190,19 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedStereotype))
 			{
 				CalreVik.Uml2.Stereotype val = (CalreVik.Uml2.Stereotype) IdentifyAndDeserializeElement(_umlNs, _stereotypeType);
-				((System.Collections.IList) current.OwnedStereotype).Add(val);
+				current.OwnedStereotype.Add(val);
 				val.Package = current;
 			}
 			else if (ReferenceEquals(prop, _metaclassReference))
 			{
 				CalreVik.Uml2.ElementImport val = (CalreVik.Uml2.ElementImport) IdentifyAndDeserializeElement(_umlNs, _elementImportType);
-				((System.Collections.IList) current.MetaclassReference).Add(val);
+				current.MetaclassReference.Add(val);
 				val.ImportingNamespace = current;
 			}
 			else if (ReferenceEquals(prop, _metamodelReference))
 			{
 				CalreVik.Uml2.PackageImport val = (CalreVik.Uml2.PackageImport) IdentifyAndDeserializeElement(_umlNs, _packageImportType);
-				((System.Collections.IList) current.MetamodelReference).Add(val);
+				current.MetamodelReference.Add(val);
 				val.ImportingNamespace = current;
 			}
 			else
@@ -4240,7 +4240,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedConnector))
 			{
 				CalreVik.Uml2.Connector val = (CalreVik.Uml2.Connector) IdentifyAndDeserializeElement(_umlNs, _connectorType);
-				((System.Collections.IList) current.OwnedConnector).Add(val);
+				current.OwnedConnector.Add(val);
 			}
 			else
 			{
@@ -4265,20 +4265,20 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _extend))
 			{
 				CalreVik.Uml2.Extend val = (CalreVik.Uml2.Extend) IdentifyAndDeserializeElement(_umlNs, _extendType);
-				((System.Collections.IList) current.Extend).Add(val);
+				current.Extend.Add(val);
 				// The Extend is linked to this use case through Extension.
 				val.Extension = current;
 			}
 			else if (ReferenceEquals(prop, _extensionPoint))
 			{
 				CalreVik.Uml2.ExtensionPoint val = (CalreVik.Uml2.ExtensionPoint) IdentifyAndDeserializeElement(_umlNs, _extensionPointType);
-				((System.Collections.IList) current.ExtensionPoint).Add(val);
+				current.ExtensionPoint.Add(val);
 				val.UseCase = current;
 			}
 			else if (ReferenceEquals(prop, _include))
 			{
 				CalreVik.Uml2.Include val = (CalreVik.Uml2.Include) IdentifyAndDeserializeElement(_umlNs, _includeType);
-				((System.Collections.IList) current.Include).Add(val);
+				current.Include.Add(val);
 				val.IncludingCase = current;
 			}
 			else
@@ -4783,10 +4783,10 @@ namespace CalreVik.Uml2.Serialization
 			bool first = true;
 			// Skipping the builder for an empty collection avoids an allocation. A result of null
 			// tells WritePropertyValue there is nothing to write.
-			if (((System.Collections.ICollection) col).Count > 0)
+			if (col.Count > 0)
 			{
 				sb = new System.Text.StringBuilder();
-				foreach (object item in ((CalreVik.Mof2.Collections.ISerializableCollection) col).GetNonDerivedElements())
+				foreach (object item in col.GetNonDerivedElements())
 				{
 					if (!first)
 					{
@@ -4903,7 +4903,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _end))
 			{
 				CalreVik.Uml2.ConnectorEnd val = (CalreVik.Uml2.ConnectorEnd) IdentifyAndDeserializeElement(_umlNs, _connectorEndType);
-				((System.Collections.IList) current.End).Add(val);
+				current.End.Add(val);
 			}
 			else
 			{
@@ -4925,9 +4925,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedConnector).Contains(val))
+					if (!current.RedefinedConnector.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedConnector).Add(val);
+						current.RedefinedConnector.Add(val);
 					}
 				}
 			}
@@ -5154,9 +5154,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedPort).Contains(val))
+					if (!current.RedefinedPort.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedPort).Add(val);
+						current.RedefinedPort.Add(val);
 					}
 				}
 			}
