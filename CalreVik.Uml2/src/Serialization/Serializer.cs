@@ -3799,8 +3799,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				// The mapping is deserialized as an Expression and stored as a single value. A
 				// second mapping element replaces the first.
-				CalreVik.Uml2.Expression val = (CalreVik.Uml2.Expression) IdentifyAndDeserializeElement(_umlNs, _expressionType);
-				current.Mapping = val;
+				current.Mapping = (CalreVik.Uml2.Expression) IdentifyAndDeserializeElement(_umlNs, _expressionType);
 			}
 			else
 			{
@@ -3973,8 +3972,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _ownedPort))
 			{
-				CalreVik.Uml2.Port val = (CalreVik.Uml2.Port) IdentifyAndDeserializeElement(_umlNs, _portType);
-				current.OwnedPort.Add(val);
+				current.OwnedPort.Add((CalreVik.Uml2.Port) IdentifyAndDeserializeElement(_umlNs, _portType));
 			}
 			else
 			{
@@ -4028,10 +4026,9 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _ownedEnd))
 			{
-				CalreVik.Uml2.ExtensionEnd val = (CalreVik.Uml2.ExtensionEnd) IdentifyAndDeserializeElement(_umlNs, _extensionEndType);
 				// An Extension has a single owned end. A later ownedEnd element replaces the
 				// earlier one.
-				current.OwnedEnd = val;
+				current.OwnedEnd = (CalreVik.Uml2.ExtensionEnd) IdentifyAndDeserializeElement(_umlNs, _extensionEndType);
 			}
 			else
 			{
@@ -4055,8 +4052,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _nestedInterface))
 			{
-				CalreVik.Uml2.Interface val = (CalreVik.Uml2.Interface) IdentifyAndDeserializeElement(_umlNs, _interfaceType);
-				current.NestedInterface.Add(val);
+				current.NestedInterface.Add((CalreVik.Uml2.Interface) IdentifyAndDeserializeElement(_umlNs, _interfaceType));
 			}
 			else if (ReferenceEquals(prop, _ownedAttribute))
 			{
@@ -4239,8 +4235,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _ownedConnector))
 			{
-				CalreVik.Uml2.Connector val = (CalreVik.Uml2.Connector) IdentifyAndDeserializeElement(_umlNs, _connectorType);
-				current.OwnedConnector.Add(val);
+				current.OwnedConnector.Add((CalreVik.Uml2.Connector) IdentifyAndDeserializeElement(_umlNs, _connectorType));
 			}
 			else
 			{
@@ -4902,8 +4897,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _end))
 			{
-				CalreVik.Uml2.ConnectorEnd val = (CalreVik.Uml2.ConnectorEnd) IdentifyAndDeserializeElement(_umlNs, _connectorEndType);
-				current.End.Add(val);
+				current.End.Add((CalreVik.Uml2.ConnectorEnd) IdentifyAndDeserializeElement(_umlNs, _connectorEndType));
 			}
 			else
 			{
