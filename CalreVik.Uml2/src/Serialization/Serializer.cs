@@ -2999,7 +2999,7 @@ namespace CalreVik.Uml2.Serialization
 			string prop;
 			// The object is created before its children are read, so the children can be added to
 			// it and given it as their owner.
-			CalreVik.Uml2.Actor body = Create.Actor();
+			CalreVik.Uml2.Actor current = Create.Actor();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3008,14 +3008,14 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							// Reports a child element that no handler recognised and goes on to
 							// the next sibling. The unknown element is skipped.
 							WarnUnknownElement(prop);
@@ -3023,13 +3023,13 @@ namespace CalreVik.Uml2.Serialization
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Association()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Association body = Create.Association();
+			CalreVik.Uml2.Association current = Create.Association();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3038,28 +3038,28 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Association(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Association(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Class()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Class body = Create.Class();
+			CalreVik.Uml2.Class current = Create.Class();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3068,30 +3068,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Class(body, prop) &&
-							!DeserCompElemsIn_EncapsulatedClassifier(body, prop) &&
-							!DeserCompElemsIn_StructuredClassifier(body, prop) &&
-							!DeserCompElemsIn_BehavioredClassifier(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Class(current, prop) &&
+							!DeserCompElemsIn_EncapsulatedClassifier(current, prop) &&
+							!DeserCompElemsIn_StructuredClassifier(current, prop) &&
+							!DeserCompElemsIn_BehavioredClassifier(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Comment()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Comment body = Create.Comment();
+			CalreVik.Uml2.Comment current = Create.Comment();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3100,21 +3100,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Comment(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Comment(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Constraint()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Constraint body = Create.Constraint();
+			CalreVik.Uml2.Constraint current = Create.Constraint();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3123,24 +3123,24 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Constraint(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Constraint(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_DataType()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.DataType body = Create.DataType();
+			CalreVik.Uml2.DataType current = Create.DataType();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3149,23 +3149,23 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_DataType(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_DataType(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_ElementImport()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ElementImport body = Create.ElementImport();
+			CalreVik.Uml2.ElementImport current = Create.ElementImport();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3174,22 +3174,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop)) {
+						if (!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop)) {
 							// Here an unmatched child is not reported. The result of the Element
 							// handler is ignored.
-							DeserCompElemsIn_Element(body, prop);
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Enumeration()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Enumeration body = Create.Enumeration();
+			CalreVik.Uml2.Enumeration current = Create.Enumeration();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3198,24 +3198,24 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Enumeration(body, prop) &&
-							!DeserCompElemsIn_DataType(body, prop) &&
-							!DeserCompElemsIn_Type(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Enumeration(current, prop) &&
+							!DeserCompElemsIn_DataType(current, prop) &&
+							!DeserCompElemsIn_Type(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_EnumerationLiteral()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.EnumerationLiteral body = Create.EnumerationLiteral();
+			CalreVik.Uml2.EnumerationLiteral current = Create.EnumerationLiteral();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3224,21 +3224,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_EnumerationLiteral(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_EnumerationLiteral(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Expression()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Expression body = Create.Expression();
+			CalreVik.Uml2.Expression current = Create.Expression();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3247,21 +3247,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Expression(body, prop) &&
-							!DeserCompElemsIn_ValueSpecification(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Expression(current, prop) &&
+							!DeserCompElemsIn_ValueSpecification(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Extend()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Extend body = Create.Extend();
+			CalreVik.Uml2.Extend current = Create.Extend();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3270,22 +3270,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Extend(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Extend(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Extension()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Extension body = Create.Extension();
+			CalreVik.Uml2.Extension current = Create.Extension();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3294,30 +3294,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Extension(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop)) {
+						if (!DeserCompElemsIn_Extension(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop)) {
 							// Extension, ExtensionEnd, Model, Profile, ProfileApplication,
 							// Property, Stereotype, Connector, ConnectorEnd and Port also skip
 							// unknown children without a warning.
-							DeserCompElemsIn_Element(body, prop);
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_ExtensionEnd()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ExtensionEnd body = Create.ExtensionEnd();
+			CalreVik.Uml2.ExtensionEnd current = Create.ExtensionEnd();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3326,30 +3326,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_ExtensionEnd(body, prop) &&
-							!DeserCompElemsIn_Property(body, prop) &&
-							!DeserCompElemsIn_StructuralFeature(body, prop) &&
-							!DeserCompElemsIn_ConnectableElement(body, prop) &&
-							!DeserCompElemsIn_DeploymentTarget(body, prop) &&
-							!DeserCompElemsIn_Feature(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_ExtensionEnd(current, prop) &&
+							!DeserCompElemsIn_Property(current, prop) &&
+							!DeserCompElemsIn_StructuralFeature(current, prop) &&
+							!DeserCompElemsIn_ConnectableElement(current, prop) &&
+							!DeserCompElemsIn_DeploymentTarget(current, prop) &&
+							!DeserCompElemsIn_Feature(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_ExtensionPoint()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ExtensionPoint body = Create.ExtensionPoint();
+			CalreVik.Uml2.ExtensionPoint current = Create.ExtensionPoint();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3358,21 +3358,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Generalization()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Generalization body = Create.Generalization();
+			CalreVik.Uml2.Generalization current = Create.Generalization();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3381,21 +3381,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Generalization(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Generalization(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Include()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Include body = Create.Include();
+			CalreVik.Uml2.Include current = Create.Include();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3404,21 +3404,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Interface()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Interface body = Create.Interface();
+			CalreVik.Uml2.Interface current = Create.Interface();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3427,23 +3427,23 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Interface(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Interface(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_InterfaceRealization()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.InterfaceRealization body = Create.InterfaceRealization();
+			CalreVik.Uml2.InterfaceRealization current = Create.InterfaceRealization();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3452,25 +3452,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Abstraction(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Abstraction(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Model()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Model body = Create.Model();
+			CalreVik.Uml2.Model current = Create.Model();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3479,25 +3479,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Model(body, prop) &&
-							!DeserCompElemsIn_Package(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Model(current, prop) &&
+							!DeserCompElemsIn_Package(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_OpaqueExpression()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.OpaqueExpression body = Create.OpaqueExpression();
+			CalreVik.Uml2.OpaqueExpression current = Create.OpaqueExpression();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3506,21 +3506,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_OpaqueExpression(body, prop) &&
-							!DeserCompElemsIn_ValueSpecification(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_OpaqueExpression(current, prop) &&
+							!DeserCompElemsIn_ValueSpecification(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Operation()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Operation body = Create.Operation();
+			CalreVik.Uml2.Operation current = Create.Operation();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3529,25 +3529,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Operation(body, prop) &&
-							!DeserCompElemsIn_BehavioralFeature(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Operation(current, prop) &&
+							!DeserCompElemsIn_BehavioralFeature(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Package()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Package body = Create.Package();
+			CalreVik.Uml2.Package current = Create.Package();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3556,25 +3556,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Package(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Package(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_PackageImport()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.PackageImport body = Create.PackageImport();
+			CalreVik.Uml2.PackageImport current = Create.PackageImport();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3583,22 +3583,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_PackageImport(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_PackageImport(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_PackageMerge()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.PackageMerge body = Create.PackageMerge();
+			CalreVik.Uml2.PackageMerge current = Create.PackageMerge();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3607,22 +3607,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_PackageMerge(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_PackageMerge(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Parameter()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Parameter body = Create.Parameter();
+			CalreVik.Uml2.Parameter current = Create.Parameter();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3631,30 +3631,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Parameter(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Parameter(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_PrimitiveType()
 		{
 			// A PrimitiveType's child elements are never read during deserialization, so the
 			// object is returned empty.
-			CalreVik.Uml2.PrimitiveType body = Create.PrimitiveType();
-			return body;
+			CalreVik.Uml2.PrimitiveType current = Create.PrimitiveType();
+			return current;
 		}
 		private object Deserialize_Profile()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Profile body = Create.Profile();
+			CalreVik.Uml2.Profile current = Create.Profile();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3663,25 +3663,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Profile(body, prop) &&
-							!DeserCompElemsIn_Package(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Profile(current, prop) &&
+							!DeserCompElemsIn_Package(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_ProfileApplication()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ProfileApplication body = Create.ProfileApplication();
+			CalreVik.Uml2.ProfileApplication current = Create.ProfileApplication();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3690,22 +3690,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_ProfileApplication(body, prop) &&
-							!DeserCompElemsIn_PackageImport(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_ProfileApplication(current, prop) &&
+							!DeserCompElemsIn_PackageImport(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Property()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Property body = Create.Property();
+			CalreVik.Uml2.Property current = Create.Property();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3714,29 +3714,29 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Property(body, prop) &&
-							!DeserCompElemsIn_StructuralFeature(body, prop) &&
-							!DeserCompElemsIn_ConnectableElement(body, prop) &&
-							!DeserCompElemsIn_DeploymentTarget(body, prop) &&
-							!DeserCompElemsIn_Feature(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Property(current, prop) &&
+							!DeserCompElemsIn_StructuralFeature(current, prop) &&
+							!DeserCompElemsIn_ConnectableElement(current, prop) &&
+							!DeserCompElemsIn_DeploymentTarget(current, prop) &&
+							!DeserCompElemsIn_Feature(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Stereotype()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Stereotype body = Create.Stereotype();
+			CalreVik.Uml2.Stereotype current = Create.Stereotype();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3745,30 +3745,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Stereotype(body, prop) &&
-							!DeserCompElemsIn_Class(body, prop) &&
-							!DeserCompElemsIn_EncapsulatedClassifier(body, prop) &&
-							!DeserCompElemsIn_StructuredClassifier(body, prop) &&
-							!DeserCompElemsIn_BehavioredClassifier(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Stereotype(current, prop) &&
+							!DeserCompElemsIn_Class(current, prop) &&
+							!DeserCompElemsIn_EncapsulatedClassifier(current, prop) &&
+							!DeserCompElemsIn_StructuredClassifier(current, prop) &&
+							!DeserCompElemsIn_BehavioredClassifier(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_UseCase()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.UseCase body = Create.UseCase();
+			CalreVik.Uml2.UseCase current = Create.UseCase();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3777,21 +3777,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_UseCase(body, prop) &&
-							!DeserCompElemsIn_BehavioredClassifier(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_Type(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_UseCase(current, prop) &&
+							!DeserCompElemsIn_BehavioredClassifier(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_Type(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private bool DeserCompElemsIn_Abstraction(CalreVik.Uml2.Abstraction current, string prop)
 		{
@@ -4872,7 +4872,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Connector body = Create.Connector();
+			CalreVik.Uml2.Connector current = Create.Connector();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -4881,17 +4881,17 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Connector(body, prop) &&
-							!DeserCompElemsIn_Feature(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Connector(current, prop) &&
+							!DeserCompElemsIn_Feature(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private bool DeserCompElemsIn_Connector(CalreVik.Uml2.Connector current, string prop)
 		{
@@ -4980,7 +4980,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ConnectorEnd body = Create.ConnectorEnd();
+			CalreVik.Uml2.ConnectorEnd current = Create.ConnectorEnd();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -4989,14 +4989,14 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_ConnectorEnd(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_ConnectorEnd(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private bool DeserCompElemsIn_ConnectorEnd(CalreVik.Uml2.ConnectorEnd current, string prop)
 		{
@@ -5095,7 +5095,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Port body = Create.Port();
+			CalreVik.Uml2.Port current = Create.Port();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -5104,24 +5104,24 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Port(body, prop) &&
-							!DeserCompElemsIn_Property(body, prop) &&
-							!DeserCompElemsIn_StructuralFeature(body, prop) &&
-							!DeserCompElemsIn_ConnectableElement(body, prop) &&
-							!DeserCompElemsIn_DeploymentTarget(body, prop) &&
-							!DeserCompElemsIn_Feature(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Port(current, prop) &&
+							!DeserCompElemsIn_Property(current, prop) &&
+							!DeserCompElemsIn_StructuralFeature(current, prop) &&
+							!DeserCompElemsIn_ConnectableElement(current, prop) &&
+							!DeserCompElemsIn_DeploymentTarget(current, prop) &&
+							!DeserCompElemsIn_Feature(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		/// <summary>
 		/// Typed on Property, not Port, though it is only called with a Port. It claims no names.
