@@ -75,7 +75,7 @@ namespace CalreVik.Uml2.Serialization
 		private string _interfaceRealizationType;
 		private string _implEnumeration;
 		private string _implEnumerationLiteral;
-		private string _implCalreVikMof2Ns;
+		private string _implCalreVikUml2Ns;
 		private string _implExpression;
 		private string _implExtend;
 		private string _implExtension;
@@ -1716,9 +1716,9 @@ namespace CalreVik.Uml2.Serialization
 					object val = oarr[i];
 					// The Contains check means that completing the same element again, or listing
 					// an id twice, does not produce duplicate members.
-					if (!((System.Collections.IList) current.MemberEnd).Contains(val))
+					if (!current.MemberEnd.Contains(val))
 					{
-						((System.Collections.IList) current.MemberEnd).Add(val);
+						current.MemberEnd.Add(val);
 					}
 				}
 				return true;
@@ -1729,9 +1729,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.NavigableOwnedEnd).Contains(val))
+					if (!current.NavigableOwnedEnd.Contains(val))
 					{
-						((System.Collections.IList) current.NavigableOwnedEnd).Add(val);
+						current.NavigableOwnedEnd.Add(val);
 					}
 				}
 				return true;
@@ -1751,9 +1751,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.OwnedParameter).Contains(val))
+					if (!current.OwnedParameter.Contains(val))
 					{
-						((System.Collections.IList) current.OwnedParameter).Add(val);
+						current.OwnedParameter.Add(val);
 					}
 				}
 				return true;
@@ -1781,9 +1781,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.SuperClass).Contains(val))
+					if (!current.SuperClass.Contains(val))
 					{
-						((System.Collections.IList) current.SuperClass).Add(val);
+						current.SuperClass.Add(val);
 					}
 				}
 				return true;
@@ -1803,9 +1803,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedClassifier).Contains(val))
+					if (!current.RedefinedClassifier.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedClassifier).Add(val);
+						current.RedefinedClassifier.Add(val);
 					}
 				}
 				return true;
@@ -1820,9 +1820,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.AnnotatedElement).Contains(val))
+					if (!current.AnnotatedElement.Contains(val))
 					{
-						((System.Collections.IList) current.AnnotatedElement).Add(val);
+						current.AnnotatedElement.Add(val);
 					}
 				}
 				return true;
@@ -1843,9 +1843,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.ConstrainedElement).Contains(val))
+					if (!current.ConstrainedElement.Contains(val))
 					{
-						((System.Collections.IList) current.ConstrainedElement).Add(val);
+						current.ConstrainedElement.Add(val);
 					}
 				}
 				return true;
@@ -1871,9 +1871,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.End).Contains(val))
+					if (!current.End.Contains(val))
 					{
-						((System.Collections.IList) current.End).Add(val);
+						current.End.Add(val);
 					}
 				}
 			}
@@ -1895,9 +1895,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.Client).Contains(val))
+					if (!current.Client.Contains(val))
 					{
-						((System.Collections.IList) current.Client).Add(val);
+						current.Client.Add(val);
 					}
 				}
 				return true;
@@ -1908,9 +1908,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.Supplier).Contains(val))
+					if (!current.Supplier.Contains(val))
 					{
-						((System.Collections.IList) current.Supplier).Add(val);
+						current.Supplier.Add(val);
 					}
 				}
 				return true;
@@ -1988,9 +1988,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.ExtensionLocation).Contains(val))
+					if (!current.ExtensionLocation.Contains(val))
 					{
-						((System.Collections.IList) current.ExtensionLocation).Add(val);
+						current.ExtensionLocation.Add(val);
 					}
 				}
 				return true;
@@ -2029,9 +2029,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedInterface).Contains(val))
+					if (!current.RedefinedInterface.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedInterface).Add(val);
+						current.RedefinedInterface.Add(val);
 					}
 				}
 				return true;
@@ -2154,9 +2154,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RaisedException).Contains(val))
+					if (!current.RaisedException.Contains(val))
 					{
-						((System.Collections.IList) current.RaisedException).Add(val);
+						current.RaisedException.Add(val);
 					}
 				}
 				return true;
@@ -2167,9 +2167,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedOperation).Contains(val))
+					if (!current.RedefinedOperation.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedOperation).Add(val);
+						current.RedefinedOperation.Add(val);
 					}
 				}
 				return true;
@@ -2304,9 +2304,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedProperty).Contains(val))
+					if (!current.RedefinedProperty.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedProperty).Add(val);
+						current.RedefinedProperty.Add(val);
 					}
 				}
 				return true;
@@ -2317,9 +2317,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.SubsettedProperty).Contains(val))
+					if (!current.SubsettedProperty.Contains(val))
 					{
-						((System.Collections.IList) current.SubsettedProperty).Add(val);
+						current.SubsettedProperty.Add(val);
 					}
 				}
 				return true;
@@ -2378,9 +2378,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.Subject).Contains(val))
+					if (!current.Subject.Contains(val))
 					{
-						((System.Collections.IList) current.Subject).Add(val);
+						current.Subject.Add(val);
 					}
 				}
 				return true;
@@ -2999,7 +2999,7 @@ namespace CalreVik.Uml2.Serialization
 			string prop;
 			// The object is created before its children are read, so the children can be added to
 			// it and given it as their owner.
-			CalreVik.Uml2.Actor body = Create.Actor();
+			CalreVik.Uml2.Actor current = Create.Actor();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3008,14 +3008,14 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							// Reports a child element that no handler recognised and goes on to
 							// the next sibling. The unknown element is skipped.
 							WarnUnknownElement(prop);
@@ -3023,13 +3023,13 @@ namespace CalreVik.Uml2.Serialization
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Association()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Association body = Create.Association();
+			CalreVik.Uml2.Association current = Create.Association();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3038,28 +3038,28 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Association(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Association(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Class()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Class body = Create.Class();
+			CalreVik.Uml2.Class current = Create.Class();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3068,30 +3068,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Class(body, prop) &&
-							!DeserCompElemsIn_EncapsulatedClassifier(body, prop) &&
-							!DeserCompElemsIn_StructuredClassifier(body, prop) &&
-							!DeserCompElemsIn_BehavioredClassifier(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Class(current, prop) &&
+							!DeserCompElemsIn_EncapsulatedClassifier(current, prop) &&
+							!DeserCompElemsIn_StructuredClassifier(current, prop) &&
+							!DeserCompElemsIn_BehavioredClassifier(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Comment()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Comment body = Create.Comment();
+			CalreVik.Uml2.Comment current = Create.Comment();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3100,21 +3100,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Comment(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Comment(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Constraint()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Constraint body = Create.Constraint();
+			CalreVik.Uml2.Constraint current = Create.Constraint();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3123,24 +3123,24 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Constraint(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Constraint(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_DataType()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.DataType body = Create.DataType();
+			CalreVik.Uml2.DataType current = Create.DataType();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3149,23 +3149,23 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_DataType(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_DataType(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_ElementImport()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ElementImport body = Create.ElementImport();
+			CalreVik.Uml2.ElementImport current = Create.ElementImport();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3174,22 +3174,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop)) {
+						if (!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop)) {
 							// Here an unmatched child is not reported. The result of the Element
 							// handler is ignored.
-							DeserCompElemsIn_Element(body, prop);
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Enumeration()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Enumeration body = Create.Enumeration();
+			CalreVik.Uml2.Enumeration current = Create.Enumeration();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3198,24 +3198,24 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Enumeration(body, prop) &&
-							!DeserCompElemsIn_DataType(body, prop) &&
-							!DeserCompElemsIn_Type(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Enumeration(current, prop) &&
+							!DeserCompElemsIn_DataType(current, prop) &&
+							!DeserCompElemsIn_Type(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_EnumerationLiteral()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.EnumerationLiteral body = Create.EnumerationLiteral();
+			CalreVik.Uml2.EnumerationLiteral current = Create.EnumerationLiteral();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3224,21 +3224,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_EnumerationLiteral(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_EnumerationLiteral(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Expression()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Expression body = Create.Expression();
+			CalreVik.Uml2.Expression current = Create.Expression();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3247,21 +3247,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Expression(body, prop) &&
-							!DeserCompElemsIn_ValueSpecification(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Expression(current, prop) &&
+							!DeserCompElemsIn_ValueSpecification(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Extend()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Extend body = Create.Extend();
+			CalreVik.Uml2.Extend current = Create.Extend();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3270,22 +3270,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Extend(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Extend(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Extension()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Extension body = Create.Extension();
+			CalreVik.Uml2.Extension current = Create.Extension();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3294,30 +3294,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Extension(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop)) {
+						if (!DeserCompElemsIn_Extension(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop)) {
 							// Extension, ExtensionEnd, Model, Profile, ProfileApplication,
 							// Property, Stereotype, Connector, ConnectorEnd and Port also skip
 							// unknown children without a warning.
-							DeserCompElemsIn_Element(body, prop);
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_ExtensionEnd()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ExtensionEnd body = Create.ExtensionEnd();
+			CalreVik.Uml2.ExtensionEnd current = Create.ExtensionEnd();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3326,30 +3326,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_ExtensionEnd(body, prop) &&
-							!DeserCompElemsIn_Property(body, prop) &&
-							!DeserCompElemsIn_StructuralFeature(body, prop) &&
-							!DeserCompElemsIn_ConnectableElement(body, prop) &&
-							!DeserCompElemsIn_DeploymentTarget(body, prop) &&
-							!DeserCompElemsIn_Feature(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_ExtensionEnd(current, prop) &&
+							!DeserCompElemsIn_Property(current, prop) &&
+							!DeserCompElemsIn_StructuralFeature(current, prop) &&
+							!DeserCompElemsIn_ConnectableElement(current, prop) &&
+							!DeserCompElemsIn_DeploymentTarget(current, prop) &&
+							!DeserCompElemsIn_Feature(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_ExtensionPoint()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ExtensionPoint body = Create.ExtensionPoint();
+			CalreVik.Uml2.ExtensionPoint current = Create.ExtensionPoint();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3358,21 +3358,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Generalization()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Generalization body = Create.Generalization();
+			CalreVik.Uml2.Generalization current = Create.Generalization();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3381,21 +3381,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Generalization(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Generalization(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Include()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Include body = Create.Include();
+			CalreVik.Uml2.Include current = Create.Include();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3404,21 +3404,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Interface()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Interface body = Create.Interface();
+			CalreVik.Uml2.Interface current = Create.Interface();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3427,23 +3427,23 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Interface(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Interface(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_InterfaceRealization()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.InterfaceRealization body = Create.InterfaceRealization();
+			CalreVik.Uml2.InterfaceRealization current = Create.InterfaceRealization();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3452,25 +3452,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Abstraction(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Abstraction(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Model()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Model body = Create.Model();
+			CalreVik.Uml2.Model current = Create.Model();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3479,25 +3479,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Model(body, prop) &&
-							!DeserCompElemsIn_Package(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Model(current, prop) &&
+							!DeserCompElemsIn_Package(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_OpaqueExpression()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.OpaqueExpression body = Create.OpaqueExpression();
+			CalreVik.Uml2.OpaqueExpression current = Create.OpaqueExpression();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3506,21 +3506,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_OpaqueExpression(body, prop) &&
-							!DeserCompElemsIn_ValueSpecification(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_OpaqueExpression(current, prop) &&
+							!DeserCompElemsIn_ValueSpecification(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Operation()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Operation body = Create.Operation();
+			CalreVik.Uml2.Operation current = Create.Operation();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3529,25 +3529,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Operation(body, prop) &&
-							!DeserCompElemsIn_BehavioralFeature(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Operation(current, prop) &&
+							!DeserCompElemsIn_BehavioralFeature(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Package()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Package body = Create.Package();
+			CalreVik.Uml2.Package current = Create.Package();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3556,25 +3556,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Package(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Package(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_PackageImport()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.PackageImport body = Create.PackageImport();
+			CalreVik.Uml2.PackageImport current = Create.PackageImport();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3583,22 +3583,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_PackageImport(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_PackageImport(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_PackageMerge()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.PackageMerge body = Create.PackageMerge();
+			CalreVik.Uml2.PackageMerge current = Create.PackageMerge();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3607,22 +3607,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_PackageMerge(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_PackageMerge(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Parameter()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Parameter body = Create.Parameter();
+			CalreVik.Uml2.Parameter current = Create.Parameter();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3631,30 +3631,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Parameter(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_Parameter(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_PrimitiveType()
 		{
 			// A PrimitiveType's child elements are never read during deserialization, so the
 			// object is returned empty.
-			CalreVik.Uml2.PrimitiveType body = Create.PrimitiveType();
-			return body;
+			CalreVik.Uml2.PrimitiveType current = Create.PrimitiveType();
+			return current;
 		}
 		private object Deserialize_Profile()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Profile body = Create.Profile();
+			CalreVik.Uml2.Profile current = Create.Profile();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3663,25 +3663,25 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Profile(body, prop) &&
-							!DeserCompElemsIn_Package(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Profile(current, prop) &&
+							!DeserCompElemsIn_Package(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_ProfileApplication()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ProfileApplication body = Create.ProfileApplication();
+			CalreVik.Uml2.ProfileApplication current = Create.ProfileApplication();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3690,22 +3690,22 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_ProfileApplication(body, prop) &&
-							!DeserCompElemsIn_PackageImport(body, prop) &&
-							!DeserCompElemsIn_DirectedRelationship(body, prop) &&
-							!DeserCompElemsIn_Relationship(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_ProfileApplication(current, prop) &&
+							!DeserCompElemsIn_PackageImport(current, prop) &&
+							!DeserCompElemsIn_DirectedRelationship(current, prop) &&
+							!DeserCompElemsIn_Relationship(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Property()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Property body = Create.Property();
+			CalreVik.Uml2.Property current = Create.Property();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3714,29 +3714,29 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Property(body, prop) &&
-							!DeserCompElemsIn_StructuralFeature(body, prop) &&
-							!DeserCompElemsIn_ConnectableElement(body, prop) &&
-							!DeserCompElemsIn_DeploymentTarget(body, prop) &&
-							!DeserCompElemsIn_Feature(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Property(current, prop) &&
+							!DeserCompElemsIn_StructuralFeature(current, prop) &&
+							!DeserCompElemsIn_ConnectableElement(current, prop) &&
+							!DeserCompElemsIn_DeploymentTarget(current, prop) &&
+							!DeserCompElemsIn_Feature(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_Stereotype()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Stereotype body = Create.Stereotype();
+			CalreVik.Uml2.Stereotype current = Create.Stereotype();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3745,30 +3745,30 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Stereotype(body, prop) &&
-							!DeserCompElemsIn_Class(body, prop) &&
-							!DeserCompElemsIn_EncapsulatedClassifier(body, prop) &&
-							!DeserCompElemsIn_StructuredClassifier(body, prop) &&
-							!DeserCompElemsIn_BehavioredClassifier(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_PackageableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Stereotype(current, prop) &&
+							!DeserCompElemsIn_Class(current, prop) &&
+							!DeserCompElemsIn_EncapsulatedClassifier(current, prop) &&
+							!DeserCompElemsIn_StructuredClassifier(current, prop) &&
+							!DeserCompElemsIn_BehavioredClassifier(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_PackageableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private object Deserialize_UseCase()
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.UseCase body = Create.UseCase();
+			CalreVik.Uml2.UseCase current = Create.UseCase();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -3777,21 +3777,21 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_UseCase(body, prop) &&
-							!DeserCompElemsIn_BehavioredClassifier(body, prop) &&
-							!DeserCompElemsIn_Classifier(body, prop) &&
-							!DeserCompElemsIn_Namespace(body, prop) &&
-							!DeserCompElemsIn_Type(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop) &&
-							!DeserCompElemsIn_Element(body, prop)) {
+						if (!DeserCompElemsIn_UseCase(current, prop) &&
+							!DeserCompElemsIn_BehavioredClassifier(current, prop) &&
+							!DeserCompElemsIn_Classifier(current, prop) &&
+							!DeserCompElemsIn_Namespace(current, prop) &&
+							!DeserCompElemsIn_Type(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop) &&
+							!DeserCompElemsIn_Element(current, prop)) {
 							WarnUnknownElement(prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private bool DeserCompElemsIn_Abstraction(CalreVik.Uml2.Abstraction current, string prop)
 		{
@@ -3799,8 +3799,7 @@ namespace CalreVik.Uml2.Serialization
 			{
 				// The mapping is deserialized as an Expression and stored as a single value. A
 				// second mapping element replaces the first.
-				CalreVik.Uml2.Expression val = (CalreVik.Uml2.Expression) IdentifyAndDeserializeElement(_umlNs, _expressionType);
-				current.Mapping = val;
+				current.Mapping = (CalreVik.Uml2.Expression) IdentifyAndDeserializeElement(_umlNs, _expressionType);
 			}
 			else
 			{
@@ -3813,7 +3812,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedEnd))
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
-				((System.Collections.IList) current.OwnedEnd).Add(val);
+				current.OwnedEnd.Add(val);
 				// Sets the back-reference so the end knows its owning association without waiting
 				// for the completion pass.
 				val.OwningAssociation = current;
@@ -3829,7 +3828,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedParameter))
 			{
 				CalreVik.Uml2.Parameter val = (CalreVik.Uml2.Parameter) IdentifyAndDeserializeElement(_umlNs, _parameterType);
-				((System.Collections.IList) current.OwnedParameter).Add(val);
+				current.OwnedParameter.Add(val);
 				val.Owner = current;
 			}
 			else
@@ -3843,7 +3842,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _interfaceRealization))
 			{
 				CalreVik.Uml2.InterfaceRealization val = (CalreVik.Uml2.InterfaceRealization) IdentifyAndDeserializeElement(_umlNs, _interfaceRealizationType);
-				((System.Collections.IList) current.InterfaceRealization).Add(val);
+				current.InterfaceRealization.Add(val);
 				// Links both directions at once: the realization is added to the classifier, and
 				// the classifier is recorded as its implementer.
 				val.ImplementingClassifier = current;
@@ -3862,19 +3861,19 @@ namespace CalreVik.Uml2.Serialization
 				// the implementation type. A nested classifier from another implementation would
 				// throw InvalidCastException.
 				CalreVik.Uml2.Classifier val = (CalreVik.Uml2.Classifier) IdentifyAndDeserializeElement(_umlNs, _classifierType);
-				((System.Collections.IList) current.NestedClassifier).Add(val);
+				current.NestedClassifier.Add(val);
 				((CalreVik.Uml2.__ImplClassifier) val).Class = current;
 			}
 			else if (ReferenceEquals(prop, _ownedAttribute))
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
-				((System.Collections.IList) current.OwnedAttribute).Add(val);
+				current.OwnedAttribute.Add(val);
 				val.Class = current;
 			}
 			else if (ReferenceEquals(prop, _ownedOperation))
 			{
 				CalreVik.Uml2.Operation val = (CalreVik.Uml2.Operation) IdentifyAndDeserializeElement(_umlNs, _operationType);
-				((System.Collections.IList) current.OwnedOperation).Add(val);
+				current.OwnedOperation.Add(val);
 				val.Class = current;
 			}
 			else
@@ -3913,7 +3912,7 @@ namespace CalreVik.Uml2.Serialization
 				// Specific is set before the generalization is added to the collection, so the
 				// object is fully linked when it joins the list.
 				val.Specific = current;
-				((System.Collections.IList) current.Generalization).Add(val);
+				current.Generalization.Add(val);
 			}
 			else if (ReferenceEquals(prop, _ownedUseCase))
 			{
@@ -3921,7 +3920,7 @@ namespace CalreVik.Uml2.Serialization
 				// __ImplUseCase.
 				CalreVik.Uml2.__ImplUseCase val = (CalreVik.Uml2.__ImplUseCase) IdentifyAndDeserializeElement(_umlNs, _useCaseType);
 				val.OwningClassifier = current;
-				((System.Collections.IList) current.OwnedUseCase).Add(val);
+				current.OwnedUseCase.Add(val);
 			}
 			else
 			{
@@ -3934,13 +3933,13 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedAttribute))
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
-				((System.Collections.IList) current.OwnedAttribute).Add(val);
+				current.OwnedAttribute.Add(val);
 				val.Datatype = current;
 			}
 			else if (ReferenceEquals(prop, _ownedOperation))
 			{
 				CalreVik.Uml2.Operation val = (CalreVik.Uml2.Operation) IdentifyAndDeserializeElement(_umlNs, _operationType);
-				((System.Collections.IList) current.OwnedOperation).Add(val);
+				current.OwnedOperation.Add(val);
 				val.Datatype = current;
 			}
 			else
@@ -3961,7 +3960,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _ownedComment))
 			{
-				((System.Collections.IList) current.OwnedComment).Add(IdentifyAndDeserializeElement(_umlNs, _commentType));
+				current.OwnedComment.Add(IdentifyAndDeserializeElement(_umlNs, _commentType));
 			}
 			else
 			{
@@ -3973,8 +3972,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _ownedPort))
 			{
-				CalreVik.Uml2.Port val = (CalreVik.Uml2.Port) IdentifyAndDeserializeElement(_umlNs, _portType);
-				((System.Collections.IList) current.OwnedPort).Add(val);
+				current.OwnedPort.Add((CalreVik.Uml2.Port) IdentifyAndDeserializeElement(_umlNs, _portType));
 			}
 			else
 			{
@@ -3987,7 +3985,7 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedLiteral))
 			{
 				CalreVik.Uml2.EnumerationLiteral val = (CalreVik.Uml2.EnumerationLiteral) IdentifyAndDeserializeElement(_umlNs, _enumerationLiteralType);
-				((System.Collections.IList) current.OwnedLiteral).Add(val);
+				current.OwnedLiteral.Add(val);
 				val.Enumeration = current;
 			}
 			else
@@ -4004,7 +4002,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _operand))
 			{
-				((System.Collections.IList) current.Operand).Add(IdentifyAndDeserializeElement(_umlNs, _valueSpecificationType));
+				current.Operand.Add(IdentifyAndDeserializeElement(_umlNs, _valueSpecificationType));
 			}
 			else
 			{
@@ -4028,10 +4026,9 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _ownedEnd))
 			{
-				CalreVik.Uml2.ExtensionEnd val = (CalreVik.Uml2.ExtensionEnd) IdentifyAndDeserializeElement(_umlNs, _extensionEndType);
 				// An Extension has a single owned end. A later ownedEnd element replaces the
 				// earlier one.
-				current.OwnedEnd = val;
+				current.OwnedEnd = (CalreVik.Uml2.ExtensionEnd) IdentifyAndDeserializeElement(_umlNs, _extensionEndType);
 			}
 			else
 			{
@@ -4055,19 +4052,18 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _nestedInterface))
 			{
-				CalreVik.Uml2.Interface val = (CalreVik.Uml2.Interface) IdentifyAndDeserializeElement(_umlNs, _interfaceType);
-				((System.Collections.IList) current.NestedInterface).Add(val);
+				current.NestedInterface.Add((CalreVik.Uml2.Interface) IdentifyAndDeserializeElement(_umlNs, _interfaceType));
 			}
 			else if (ReferenceEquals(prop, _ownedAttribute))
 			{
 				CalreVik.Uml2.Property val = (CalreVik.Uml2.Property) IdentifyAndDeserializeElement(_umlNs, _propertyType);
-				((System.Collections.IList) current.OwnedAttribute).Add(val);
+				current.OwnedAttribute.Add(val);
 				val.Interface = current;
 			}
 			else if (ReferenceEquals(prop, _ownedOperation))
 			{
 				CalreVik.Uml2.Operation val = (CalreVik.Uml2.Operation) IdentifyAndDeserializeElement(_umlNs, _operationType);
-				((System.Collections.IList) current.OwnedOperation).Add(val);
+				current.OwnedOperation.Add(val);
 				val.Owner = current;
 			}
 			else
@@ -4093,14 +4089,14 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _packageImport))
 			{
 				CalreVik.Uml2.PackageImport val = (CalreVik.Uml2.PackageImport) IdentifyAndDeserializeElement(_umlNs, _packageImportType);
-				((System.Collections.IList) current.PackageImport).Add(val);
+				current.PackageImport.Add(val);
 				// An imported package records the namespace that imports it. Owned rules below get
 				// no such link.
 				val.ImportingNamespace = current;
 			}
 			else if (ReferenceEquals(prop, _ownedRule))
 			{
-				((System.Collections.IList) current.OwnedRule).Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
+				current.OwnedRule.Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
 			}
 			else
 			{
@@ -4121,11 +4117,11 @@ namespace CalreVik.Uml2.Serialization
 			}
 			else if (ReferenceEquals(prop, _postcondition))
 			{
-				((System.Collections.IList) current.Postcondition).Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
+				current.Postcondition.Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
 			}
 			else if (ReferenceEquals(prop, _precondition))
 			{
-				((System.Collections.IList) current.Precondition).Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
+				current.Precondition.Add(IdentifyAndDeserializeElement(_umlNs, _constraintType));
 			}
 			else
 			{
@@ -4138,13 +4134,13 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _nestedPackage))
 			{
 				CalreVik.Uml2.Package val = (CalreVik.Uml2.Package) IdentifyAndDeserializeElement(_umlNs, _packageType);
-				((System.Collections.IList) current.NestedPackage).Add(val);
+				current.NestedPackage.Add(val);
 				val.NestingPackage = current;
 			}
 			else if (ReferenceEquals(prop, _ownedType))
 			{
 				CalreVik.Uml2.Type val = (CalreVik.Uml2.Type) IdentifyAndDeserializeElement(_umlNs, _typeType);
-				((System.Collections.IList) current.OwnedType).Add(val);
+				current.OwnedType.Add(val);
 				// An owned type records its package. The type name is the general Type, so the
 				// concrete type comes from the element.
 				val.Package = current;
@@ -4152,7 +4148,7 @@ namespace CalreVik.Uml2.Serialization
 			else if (ReferenceEquals(prop, _packageMerge))
 			{
 				CalreVik.Uml2.PackageMerge val = (CalreVik.Uml2.PackageMerge) IdentifyAndDeserializeElement(_umlNs, _packageMergeType);
-				((System.Collections.IList) current.PackageMerge).Add(val);
+				current.PackageMerge.Add(val);
 				val.MergingPackage = current;
 			}
 			else
@@ -4190,19 +4186,19 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _ownedStereotype))
 			{
 				CalreVik.Uml2.Stereotype val = (CalreVik.Uml2.Stereotype) IdentifyAndDeserializeElement(_umlNs, _stereotypeType);
-				((System.Collections.IList) current.OwnedStereotype).Add(val);
+				current.OwnedStereotype.Add(val);
 				val.Package = current;
 			}
 			else if (ReferenceEquals(prop, _metaclassReference))
 			{
 				CalreVik.Uml2.ElementImport val = (CalreVik.Uml2.ElementImport) IdentifyAndDeserializeElement(_umlNs, _elementImportType);
-				((System.Collections.IList) current.MetaclassReference).Add(val);
+				current.MetaclassReference.Add(val);
 				val.ImportingNamespace = current;
 			}
 			else if (ReferenceEquals(prop, _metamodelReference))
 			{
 				CalreVik.Uml2.PackageImport val = (CalreVik.Uml2.PackageImport) IdentifyAndDeserializeElement(_umlNs, _packageImportType);
-				((System.Collections.IList) current.MetamodelReference).Add(val);
+				current.MetamodelReference.Add(val);
 				val.ImportingNamespace = current;
 			}
 			else
@@ -4239,8 +4235,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			if (ReferenceEquals(prop, _ownedConnector))
 			{
-				CalreVik.Uml2.Connector val = (CalreVik.Uml2.Connector) IdentifyAndDeserializeElement(_umlNs, _connectorType);
-				((System.Collections.IList) current.OwnedConnector).Add(val);
+				current.OwnedConnector.Add((CalreVik.Uml2.Connector) IdentifyAndDeserializeElement(_umlNs, _connectorType));
 			}
 			else
 			{
@@ -4265,20 +4260,20 @@ namespace CalreVik.Uml2.Serialization
 			if (ReferenceEquals(prop, _extend))
 			{
 				CalreVik.Uml2.Extend val = (CalreVik.Uml2.Extend) IdentifyAndDeserializeElement(_umlNs, _extendType);
-				((System.Collections.IList) current.Extend).Add(val);
+				current.Extend.Add(val);
 				// The Extend is linked to this use case through Extension.
 				val.Extension = current;
 			}
 			else if (ReferenceEquals(prop, _extensionPoint))
 			{
 				CalreVik.Uml2.ExtensionPoint val = (CalreVik.Uml2.ExtensionPoint) IdentifyAndDeserializeElement(_umlNs, _extensionPointType);
-				((System.Collections.IList) current.ExtensionPoint).Add(val);
+				current.ExtensionPoint.Add(val);
 				val.UseCase = current;
 			}
 			else if (ReferenceEquals(prop, _include))
 			{
 				CalreVik.Uml2.Include val = (CalreVik.Uml2.Include) IdentifyAndDeserializeElement(_umlNs, _includeType);
-				((System.Collections.IList) current.Include).Add(val);
+				current.Include.Add(val);
 				val.IncludingCase = current;
 			}
 			else
@@ -4561,7 +4556,7 @@ namespace CalreVik.Uml2.Serialization
 			_implEnumerationLiteral = NT.Add("__ImplEnumerationLiteral");
 			// The .NET namespace of the model types. GetXmlNs and GetXmlPrefix translate it to the
 			// UML namespace and prefix.
-			_implCalreVikMof2Ns = NT.Add("CalreVik.Uml2");
+			_implCalreVikUml2Ns = NT.Add("CalreVik.Uml2");
 			_implExpression = NT.Add("__ImplExpression");
 			_implExtend = NT.Add("__ImplExtend");
 			_implExtension = NT.Add("__ImplExtension");
@@ -4592,7 +4587,7 @@ namespace CalreVik.Uml2.Serialization
 		/// </summary>
 		protected override string GetXmlNs(string implNs)
 		{
-			if (ReferenceEquals(implNs, _implCalreVikMof2Ns))
+			if (ReferenceEquals(implNs, _implCalreVikUml2Ns))
 			{
 				return _umlNs;
 			}
@@ -4600,7 +4595,7 @@ namespace CalreVik.Uml2.Serialization
 		}
 		protected override string GetXmlPrefix(string implNs)
 		{
-			if (ReferenceEquals(implNs, _implCalreVikMof2Ns))
+			if (ReferenceEquals(implNs, _implCalreVikUml2Ns))
 			{
 				return _umlPrefix;
 			}
@@ -4761,7 +4756,7 @@ namespace CalreVik.Uml2.Serialization
 		/// </summary>
 		protected override void SerializeObject(object current, string implNs, string implClass)
 		{
-			if (ReferenceEquals(implNs, _implCalreVikMof2Ns))
+			if (ReferenceEquals(implNs, _implCalreVikUml2Ns))
 			{
 				CalreVik.Uml2.Serialization.ISerializableXmi2 item = (CalreVik.Uml2.Serialization.ISerializableXmi2) current;
 				item.SerializeAttributes(this);
@@ -4783,10 +4778,10 @@ namespace CalreVik.Uml2.Serialization
 			bool first = true;
 			// Skipping the builder for an empty collection avoids an allocation. A result of null
 			// tells WritePropertyValue there is nothing to write.
-			if (((System.Collections.ICollection) col).Count > 0)
+			if (col.Count > 0)
 			{
 				sb = new System.Text.StringBuilder();
-				foreach (object item in ((CalreVik.Mof2.Collections.ISerializableCollection) col).GetNonDerivedElements())
+				foreach (object item in col.GetNonDerivedElements())
 				{
 					if (!first)
 					{
@@ -4877,7 +4872,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Connector body = Create.Connector();
+			CalreVik.Uml2.Connector current = Create.Connector();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -4886,24 +4881,23 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Connector(body, prop) &&
-							!DeserCompElemsIn_Feature(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Connector(current, prop) &&
+							!DeserCompElemsIn_Feature(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private bool DeserCompElemsIn_Connector(CalreVik.Uml2.Connector current, string prop)
 		{
 			if (ReferenceEquals(prop, _end))
 			{
-				CalreVik.Uml2.ConnectorEnd val = (CalreVik.Uml2.ConnectorEnd) IdentifyAndDeserializeElement(_umlNs, _connectorEndType);
-				((System.Collections.IList) current.End).Add(val);
+				current.End.Add((CalreVik.Uml2.ConnectorEnd) IdentifyAndDeserializeElement(_umlNs, _connectorEndType));
 			}
 			else
 			{
@@ -4925,9 +4919,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedConnector).Contains(val))
+					if (!current.RedefinedConnector.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedConnector).Add(val);
+						current.RedefinedConnector.Add(val);
 					}
 				}
 			}
@@ -4986,7 +4980,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.ConnectorEnd body = Create.ConnectorEnd();
+			CalreVik.Uml2.ConnectorEnd current = Create.ConnectorEnd();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -4995,14 +4989,14 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_ConnectorEnd(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_ConnectorEnd(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		private bool DeserCompElemsIn_ConnectorEnd(CalreVik.Uml2.ConnectorEnd current, string prop)
 		{
@@ -5101,7 +5095,7 @@ namespace CalreVik.Uml2.Serialization
 		{
 			string nsUri;
 			string prop;
-			CalreVik.Uml2.Port body = Create.Port();
+			CalreVik.Uml2.Port current = Create.Port();
 			if (MoveToFirstChild()) 
 			{
 				do 
@@ -5110,24 +5104,24 @@ namespace CalreVik.Uml2.Serialization
 					prop = XmlReader.NameTable.Get(XmlReader.LocalName);
 					if (ReferenceEquals(nsUri, string.Empty) || ReferenceEquals(nsUri, _umlNs))
 					{
-						if (!DeserCompElemsIn_Port(body, prop) &&
-							!DeserCompElemsIn_Property(body, prop) &&
-							!DeserCompElemsIn_StructuralFeature(body, prop) &&
-							!DeserCompElemsIn_ConnectableElement(body, prop) &&
-							!DeserCompElemsIn_DeploymentTarget(body, prop) &&
-							!DeserCompElemsIn_Feature(body, prop) &&
-							!DeserCompElemsIn_TypedElement(body, prop) &&
-							!DeserCompElemsIn_MultiplicityElement(body, prop) &&
-							!DeserCompElemsIn_RedefinableElement(body, prop) &&
-							!DeserCompElemsIn_TemplateableElement(body, prop) &&
-							!DeserCompElemsIn_ParameterableElement(body, prop) &&
-							!DeserCompElemsIn_NamedElement(body, prop)) {
-							DeserCompElemsIn_Element(body, prop);
+						if (!DeserCompElemsIn_Port(current, prop) &&
+							!DeserCompElemsIn_Property(current, prop) &&
+							!DeserCompElemsIn_StructuralFeature(current, prop) &&
+							!DeserCompElemsIn_ConnectableElement(current, prop) &&
+							!DeserCompElemsIn_DeploymentTarget(current, prop) &&
+							!DeserCompElemsIn_Feature(current, prop) &&
+							!DeserCompElemsIn_TypedElement(current, prop) &&
+							!DeserCompElemsIn_MultiplicityElement(current, prop) &&
+							!DeserCompElemsIn_RedefinableElement(current, prop) &&
+							!DeserCompElemsIn_TemplateableElement(current, prop) &&
+							!DeserCompElemsIn_ParameterableElement(current, prop) &&
+							!DeserCompElemsIn_NamedElement(current, prop)) {
+							DeserCompElemsIn_Element(current, prop);
 						}
 					}
 				} while (MoveToNextSibling());
 			}
-			return body;
+			return current;
 		}
 		/// <summary>
 		/// Typed on Property, not Port, though it is only called with a Port. It claims no names.
@@ -5154,9 +5148,9 @@ namespace CalreVik.Uml2.Serialization
 				for (int cnt = oarr.Length, i = 0; i < cnt; ++i)
 				{
 					object val = oarr[i];
-					if (!((System.Collections.IList) current.RedefinedPort).Contains(val))
+					if (!current.RedefinedPort.Contains(val))
 					{
-						((System.Collections.IList) current.RedefinedPort).Add(val);
+						current.RedefinedPort.Add(val);
 					}
 				}
 			}
