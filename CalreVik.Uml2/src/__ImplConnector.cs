@@ -106,9 +106,9 @@ namespace CalreVik.Uml2
 		private void RedefinedConnectorECH( Collection col, bool isEmpty )
 		{
 			if (isEmpty)
-				RedefinedElement.RemoveSubcollection((Collection)_redefinedConnector);
+				RedefinedElement.RemoveSubcollection(_redefinedConnector);
 			else
-				RedefinedElement.AddSubcollection((Collection)_redefinedConnector);
+				RedefinedElement.AddSubcollection(_redefinedConnector);
 		}
 		
 		/// <summary>
@@ -117,9 +117,9 @@ namespace CalreVik.Uml2
 		private void EndECH( Collection col, bool isEmpty )
 		{
 			if (isEmpty)
-				OwnedElement.RemoveSubcollection((Collection)_end);
+				OwnedElement.RemoveSubcollection(_end);
 			else
-				OwnedElement.AddSubcollection((Collection)_end);
+				OwnedElement.AddSubcollection(_end);
 		}
 		
 		protected override void SerializeAttributes( CalreVik.Uml2.Serialization.Serializer serializer )

@@ -63,13 +63,13 @@ namespace CalreVik.Uml2
             {
 				// An empty attribute set is removed from both Attribute and OwnedMember, so the
 				// two unions change together.
-				Attribute.RemoveSubcollection((Collection)_ownedAttribute);
-				OwnedMember.RemoveSubcollection((Collection)_ownedAttribute);
+				Attribute.RemoveSubcollection(_ownedAttribute);
+				OwnedMember.RemoveSubcollection(_ownedAttribute);
             }
 			else
 			{
-				Attribute.AddSubcollection((Collection)_ownedAttribute);
-				OwnedMember.AddSubcollection((Collection)_ownedAttribute);
+				Attribute.AddSubcollection(_ownedAttribute);
+				OwnedMember.AddSubcollection(_ownedAttribute);
 			}
 		}
 		
@@ -78,13 +78,13 @@ namespace CalreVik.Uml2
 			if (isEmpty)
             {
 				// Uses this.Feature to name the inherited union and not a type with the same name.
-				this.Feature.RemoveSubcollection((Collection)_ownedOperation);
-				OwnedMember.RemoveSubcollection((Collection)_ownedOperation);
+				this.Feature.RemoveSubcollection(_ownedOperation);
+				OwnedMember.RemoveSubcollection(_ownedOperation);
             }
 			else
 			{
-				this.Feature.AddSubcollection((Collection)_ownedOperation);
-				OwnedMember.AddSubcollection((Collection)_ownedOperation);
+				this.Feature.AddSubcollection(_ownedOperation);
+				OwnedMember.AddSubcollection(_ownedOperation);
 			}
 		}
 		

@@ -80,13 +80,13 @@ namespace CalreVik.Uml2
 			// and as neither when it is empty.
 			if (isEmpty)
             {
-				Supplier.RemoveSubcollection((Collection)_deployedArtifact);
-				Target.RemoveSubcollection((Collection)_deployedArtifact);
+				Supplier.RemoveSubcollection(_deployedArtifact);
+				Target.RemoveSubcollection(_deployedArtifact);
             }
 			else
 			{
-				Supplier.AddSubcollection((Collection)_deployedArtifact);
-				Target.AddSubcollection((Collection)_deployedArtifact);
+				Supplier.AddSubcollection(_deployedArtifact);
+				Target.AddSubcollection(_deployedArtifact);
 			}
 		}
 		
@@ -95,11 +95,11 @@ namespace CalreVik.Uml2
 			if (isEmpty)
             {
 				// Nested deployments add to OwnedElement only while the set is not empty.
-				OwnedElement.RemoveSubcollection((Collection)_deployment);
+				OwnedElement.RemoveSubcollection(_deployment);
             }
 			else
 			{
-				OwnedElement.AddSubcollection((Collection)_deployment);
+				OwnedElement.AddSubcollection(_deployment);
 			}
 		}
 	}

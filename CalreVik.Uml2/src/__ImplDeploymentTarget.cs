@@ -23,8 +23,8 @@ namespace CalreVik.Uml2
 			_deployment = Create.MixedSet();
 			_deployedElement = Create.MixedSet();
 			// OwnedElement and ClientDependency must already exist when this constructor runs.
-			OwnedElement.AddSubcollection((Collection)_deployment);
-			ClientDependency.AddSubcollection((Collection)_deployment);
+			OwnedElement.AddSubcollection(_deployment);
+			ClientDependency.AddSubcollection(_deployment);
 		}
 		#endregion
 		

@@ -37,11 +37,11 @@ namespace CalreVik.Uml2 {
             // GeneralOrdering is joined to OwnedElement only, while lifelines, messages, fragments
             // and gates also join OwnedMember.
             _generalOrdering = Create.MixedSet();
-            ((UnionCollection)OwnedElement).AddSubcollection(_generalOrdering);
-            ((UnionCollection)OwnedMember).AddSubcollection(_lifeline);
-            ((UnionCollection)OwnedMember).AddSubcollection(_message);
-            ((UnionCollection)OwnedMember).AddSubcollection(_fragment);
-            ((UnionCollection)OwnedMember).AddSubcollection(_formalGate);
+            OwnedElement.AddSubcollection(_generalOrdering);
+            OwnedMember.AddSubcollection(_lifeline);
+            OwnedMember.AddSubcollection(_message);
+            OwnedMember.AddSubcollection(_fragment);
+            OwnedMember.AddSubcollection(_formalGate);
         }
 
 

@@ -25,7 +25,7 @@ namespace CalreVik.Uml2 {
             // referenced rather than owned.
             _actualGate = Create.MixedSet();
             _argument = Create.MixedSet();
-            ((UnionCollection)OwnedElement).AddSubcollection(_actualGate);
+            OwnedElement.AddSubcollection(_actualGate);
         }
 
 

@@ -22,7 +22,7 @@ namespace CalreVik.Uml2 {
         {
             // The operand owns its fragments, so the Fragment set joins OwnedElement.
             _fragment = Create.MixedSet();
-            ((UnionCollection)OwnedElement).AddSubcollection(_fragment);
+            OwnedElement.AddSubcollection(_fragment);
         }
 
 

@@ -32,14 +32,14 @@ namespace CalreVik.Uml2 {
             _ownedOperation = Create.MixedSet();
             _nestedInterface = Create.MixedSet();
             _redefinedInterface = Create.MixedSet();
-            ((UnionCollection)Feature).AddSubcollection(_ownedReception);
-            ((UnionCollection)OwnedMember).AddSubcollection(_ownedReception);
-            ((UnionCollection)Attribute).AddSubcollection(_ownedAttribute);
-            ((UnionCollection)OwnedMember).AddSubcollection(_ownedAttribute);
-            ((UnionCollection)Feature).AddSubcollection(_ownedOperation);
-            ((UnionCollection)OwnedMember).AddSubcollection(_ownedOperation);
-            ((UnionCollection)OwnedMember).AddSubcollection(_nestedInterface);
-            ((UnionCollection)RedefinedElement).AddSubcollection(_redefinedInterface);
+            Feature.AddSubcollection(_ownedReception);
+            OwnedMember.AddSubcollection(_ownedReception);
+            Attribute.AddSubcollection(_ownedAttribute);
+            OwnedMember.AddSubcollection(_ownedAttribute);
+            Feature.AddSubcollection(_ownedOperation);
+            OwnedMember.AddSubcollection(_ownedOperation);
+            OwnedMember.AddSubcollection(_nestedInterface);
+            RedefinedElement.AddSubcollection(_redefinedInterface);
         }
 
 

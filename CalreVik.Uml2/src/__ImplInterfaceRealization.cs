@@ -43,8 +43,8 @@ namespace CalreVik.Uml2 {
                 if(_contract == null)
                 {
                     _contract = new SingleValueCollection();
-                    ((UnionCollection)Supplier).AddSubcollection(_contract);
-                    ((UnionCollection)Target).AddSubcollection(_contract);
+                    Supplier.AddSubcollection(_contract);
+                    Target.AddSubcollection(_contract);
                 }
                 _contract.Value = value;
             }
@@ -93,8 +93,8 @@ namespace CalreVik.Uml2 {
             if(implementingClassifier != null && _implementingClassifier == null)
             {
                 _implementingClassifier = new SingleValueCollection();
-                ((UnionCollection)Client).AddSubcollection(_implementingClassifier);
-                ((UnionCollection)Source).AddSubcollection(_implementingClassifier);
+                Client.AddSubcollection(_implementingClassifier);
+                Source.AddSubcollection(_implementingClassifier);
             }
             if(_implementingClassifier != null)
             {

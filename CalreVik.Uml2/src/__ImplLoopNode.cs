@@ -36,9 +36,9 @@ namespace CalreVik.Uml2 {
             _loopVariable = Create.MixedSet();
             _bodyOutput = Create.MixedSet();
             _loopVariableInput = Create.MixedSet();
-            ((UnionCollection)_output).AddSubcollection(_result);
-            ((UnionCollection)OwnedElement).AddSubcollection(_loopVariable);
-            ((UnionCollection)_input).AddSubcollection(_loopVariableInput);
+            _output.AddSubcollection(_result);
+            OwnedElement.AddSubcollection(_loopVariable);
+            _input.AddSubcollection(_loopVariableInput);
         }
 
 
