@@ -30,9 +30,7 @@ namespace CalreVik.Uml2
         {
             get
             {
-                // The cast to object forces a reference comparison, so no overloaded equality
-                // operator is used for the null test.
-                if ((object)_interfaceRealization == null)
+                if (_interfaceRealization == null)
                 {
                     this._interfaceRealization = CalreVik.Mof2.Collections.Create.MixedSet();
                     // The handler links this set into the owner's unions only while it has items.
@@ -48,7 +46,7 @@ namespace CalreVik.Uml2
         {
             get
             {
-                if ((object)_ownedBehavior == null)
+                if (_ownedBehavior == null)
                 {
                     this._ownedBehavior = CalreVik.Mof2.Collections.Create.MixedSet();
                     this._ownedBehavior.EmptinessChanged +=
@@ -62,7 +60,7 @@ namespace CalreVik.Uml2
             get
             {
                 // This set gets no emptiness handler, so it is never joined to any union here.
-                if ((object)_ownedStateMachine == null)
+                if (_ownedStateMachine == null)
                 {
                     this._ownedStateMachine = CalreVik.Mof2.Collections.Create.MixedSet();
                 }
@@ -113,15 +111,15 @@ namespace CalreVik.Uml2
         {
             base.SerializeCompositions(serializer);
             // A set that was created and then emptied is still handed to the serializer.
-            if ((object)this._ownedBehavior != null)
+            if (this._ownedBehavior != null)
             {
                 serializer.SerializeCollection(this._ownedBehavior, "ownedBehavior", "Behavior", true);
             }
-            if ((object)this._ownedStateMachine != null)
+            if (this._ownedStateMachine != null)
             {
                 serializer.SerializeCollection(this._ownedStateMachine, "ownedStateMachine", "StateMachine", true);
             }
-            if ((object)this._interfaceRealization != null)
+            if (this._interfaceRealization != null)
             {
                 serializer.SerializeCollection(this._interfaceRealization, "interfaceRealization", "InterfaceRealization", true);
             }

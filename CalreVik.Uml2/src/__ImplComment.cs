@@ -1,4 +1,3 @@
-using System.Collections;
 namespace CalreVik.Uml2
 {
     /// <summary>
@@ -16,7 +15,7 @@ namespace CalreVik.Uml2
             {
                 // The annotated element set is created on first access, so an untouched comment
                 // writes no references.
-                if ((object)_annotatedElement == null)
+                if (_annotatedElement == null)
                 {
                     this._annotatedElement = CalreVik.Mof2.Collections.Create.MixedSet();
                 }
@@ -53,12 +52,12 @@ namespace CalreVik.Uml2
             base.DeleteAllReferencesToOnly(element);
             // Removal goes through IList. Removing an element that is absent does nothing under
             // the IList contract.
-            if((object)this._annotatedElement != null)
+            if(this._annotatedElement != null)
             {
-                ((IList)this._annotatedElement).Remove(element);
+                this._annotatedElement.Remove(element);
             }
             // Matches by reference, so only the exact body expression instance is cleared.
-            if ((object)this._bodyExpression == element)
+            if (this._bodyExpression == element)
             {
                 this._bodyExpression = null;
             }
@@ -70,9 +69,9 @@ namespace CalreVik.Uml2
         protected override void SerializeAttributes(CalreVik.Uml2.Serialization.Serializer serializer)
         {
             base.SerializeAttributes(serializer);
-            if((object)this._annotatedElement != null)
+            if(this._annotatedElement != null)
             {
-                serializer.WriteCollectionReferences("annotatedElement", (IList)this._annotatedElement);
+                serializer.WriteCollectionReferences("annotatedElement", this._annotatedElement);
             }
             if (this._body != null)
             {

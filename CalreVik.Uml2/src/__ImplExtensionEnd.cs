@@ -25,7 +25,7 @@ namespace CalreVik.Uml2
         {
             get
             {
-                return (Type)_type;
+                return _type;
             }
             set
             {

@@ -90,7 +90,7 @@ namespace CalreVik.Uml2
             // Specific.  Cannot occur. Only one Classifier can be the specific item and it
             // 			shall be the owner.
             // General.
-            if (_general != null && (object)_general.Value == element)
+            if (_general != null && _general.Value == element)
                 _general.Value = null;
             // GeneralizationSet.
             if (_generalizationSet != null)

@@ -53,10 +53,10 @@ namespace CalreVik.Uml2
         {
             base.DeleteAllReferencesToOnly(element);
 
-            if (_addition != null && (object)_addition.Value == element)
+            if (_addition != null && _addition.Value == element)
                 _addition.Value = null;
             // This clears the including case, but the base owner link is left to the base class.
-            if (_includingCase != null && (object)_includingCase.Value == element)
+            if (_includingCase != null && _includingCase.Value == element)
                 _includingCase.Value = null;
         }
 
