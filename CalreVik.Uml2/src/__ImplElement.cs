@@ -91,9 +91,8 @@ namespace CalreVik.Uml2
 		/// </summary>
 		public IList DeleteAllReferencesTo(Element element)
 		{
-			__ImplElement _this = this;
 			ArrayList deleted = new ArrayList();
-			_this.DeleteAllReferencesTo(element, deleted);
+			DeleteAllReferencesTo(element, deleted);
 			return deleted;
 		}
 		
@@ -103,13 +102,12 @@ namespace CalreVik.Uml2
 		/// </summary>
 		private void DeleteAllReferencesTo(Element element, ArrayList deleted)
 		{
-			__ImplElement _this = this;
 			// If the element is null, there is nothing to delete
 			if(element == null) return;
 
-			if(_this.OwnedElement.Contains(element))
+			if(OwnedElement.Contains(element))
 			{
-				_this.OwnedElement.Remove(element);
+				OwnedElement.Remove(element);
 				deleted.Add(element);
 			}
 			else
@@ -124,7 +122,7 @@ namespace CalreVik.Uml2
 			}
 			// Clears any non-owning references to the element within this element's ownership
 			// tree.
-			_this.DeleteAllReferencesToOnly(element);
+			DeleteAllReferencesToOnly(element);
 
 			Element e;
 			// This list is emptied as the loop runs, so the loop always reads index 0 and does not
@@ -141,7 +139,7 @@ namespace CalreVik.Uml2
 				deleted.Add(e);
 				// Recursing on each child also clears references to the child and removes the
 				// child's own descendants.
-				_this.DeleteAllReferencesTo(e, deleted);
+				DeleteAllReferencesTo(e, deleted);
 			}
 		}
 		
