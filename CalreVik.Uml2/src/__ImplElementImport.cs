@@ -124,10 +124,10 @@ namespace CalreVik.Uml2
         /// </summary>
         protected override void SetOwner(Element owner)
         {
-            Namespace namespceOwner = owner as Namespace;
-            if (namespceOwner != null)
+            Namespace namespaceOwner = owner as Namespace;
+            if (namespaceOwner != null)
             {
-                ImportingNamespace = namespceOwner;
+                ImportingNamespace = namespaceOwner;
             }
             base.SetOwner(owner);
         }
