@@ -28,7 +28,7 @@ namespace CalreVik.Uml2 {
         {
             // Arguments are joined to OwnedElement, so the message owns them.
             _argument = Create.MixedSet();
-            ((UnionCollection)OwnedElement).AddSubcollection(_argument);
+            OwnedElement.AddSubcollection(_argument);
         }
 
 

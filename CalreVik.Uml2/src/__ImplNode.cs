@@ -25,8 +25,8 @@ namespace CalreVik.Uml2
 			_deployedElement = Create.MixedSet();
 			// Unlike the lazy sets elsewhere, deployments are joined to both unions at
 			// construction and stay joined even when empty.
-			OwnedElement.AddSubcollection((Collection)_deployment);
-			ClientDependency.AddSubcollection((Collection)_deployment);
+			OwnedElement.AddSubcollection(_deployment);
+			ClientDependency.AddSubcollection(_deployment);
 		}
 		#endregion
 		

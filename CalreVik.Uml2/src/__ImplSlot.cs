@@ -54,7 +54,7 @@ namespace CalreVik.Uml2
         protected override void DeleteAllReferencesToOnly(object element)
         {
             base.DeleteAllReferencesToOnly(element);
-            if ((object)this._definingFeature == element)
+            if (this._definingFeature == element)
             {
                 this._definingFeature = null;
             }

@@ -49,7 +49,7 @@ namespace CalreVik.Uml2
         protected override void DeleteAllReferencesToOnly(object element)
         {
             base.DeleteAllReferencesToOnly(element);
-            if ((object)this._covered == element)
+            if (this._covered == element)
             {
                 this.Covered = null;
             }

@@ -40,8 +40,8 @@ namespace CalreVik.Uml2 {
                 if(_contract == null)
                 {
                     _contract = new SingleValueCollection();
-                    ((UnionCollection)Supplier).AddSubcollection(_contract);
-                    ((UnionCollection)Target).AddSubcollection(_contract);
+                    Supplier.AddSubcollection(_contract);
+                    Target.AddSubcollection(_contract);
                 }
                 _contract.Value = value;
             }
@@ -81,8 +81,8 @@ namespace CalreVik.Uml2 {
             if(substitutingClassifier != null && _substitutingClassifier == null)
             {
                 _substitutingClassifier = new SingleValueCollection();
-                ((UnionCollection)Client).AddSubcollection(_substitutingClassifier);
-                ((UnionCollection)Source).AddSubcollection(_substitutingClassifier);
+                Client.AddSubcollection(_substitutingClassifier);
+                Source.AddSubcollection(_substitutingClassifier);
             }
             if(_substitutingClassifier != null)
             {

@@ -70,7 +70,7 @@ namespace CalreVik.Uml2
         {
             base.DeleteAllReferencesToOnly(element);
             // BoundElement is the owner and is not cleared here.
-            if (_signature != null && (object)_signature.Value == element)
+            if (_signature != null && _signature.Value == element)
                 _signature.Value = null;
         }
 

@@ -74,7 +74,7 @@ namespace CalreVik.Uml2
         protected override void DeleteAllReferencesToOnly(object element)
         {
             base.DeleteAllReferencesToOnly(element);
-            if ((object)this._formal == element)
+            if (this._formal == element)
             {
                 this._formal = null;
             }

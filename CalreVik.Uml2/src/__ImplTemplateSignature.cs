@@ -104,7 +104,7 @@ namespace CalreVik.Uml2
 			base.DeleteAllReferencesToOnly(element);
 			_parameter.Remove(element);
 			_nestedSignature.Remove(element);
-			if ((object)_nestingSignature == element)
+			if (_nestingSignature == element)
 				_nestingSignature = null;
 		}
 

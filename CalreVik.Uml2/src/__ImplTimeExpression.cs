@@ -47,7 +47,7 @@ internal class __ImplTimeExpression : __ImplValueSpecification, TimeExpression
     protected override void DeleteAllReferencesToOnly(object element)
     {
         base.DeleteAllReferencesToOnly(element);
-        if ((object)_event == element)
+        if (_event == element)
         {
             _event = null;
         }
