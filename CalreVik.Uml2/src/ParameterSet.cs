@@ -5,6 +5,6 @@ namespace CalreVik.Uml2 { // auto-generated
     /// Group of parameters that are used together as one alternative set.
     /// </summary>
     public interface ParameterSet : NamedElement, TemplateableElement, Element {
-        MixedSet ParameterSets { get; }
+        MixedSet Parameter { get; }
     } // end of ParameterSet
 } // end of CalreVik.Uml2

@@ -9,7 +9,7 @@ namespace CalreVik.Uml2
 	/// </summary>
 	internal class __ImplParameterSet : __ImplNamedElement, ParameterSet
 	{
-		private MixedSet _parameterSets;
+		private MixedSet _parameter;
 
 		#region Constructor
 
@@ -22,15 +22,15 @@ namespace CalreVik.Uml2
 		/// <summary>
 		/// The parameters that are used together; they are referenced, not owned.
 		/// </summary>
-		public MixedSet ParameterSets
+		public MixedSet Parameter
 		{
 			get
 			{
-				if (_parameterSets == null)
+				if (_parameter == null)
 				{
-					_parameterSets = CalreVik.Mof2.Collections.Create.MixedSet();
+					_parameter = CalreVik.Mof2.Collections.Create.MixedSet();
 				}
-				return _parameterSets;
+				return _parameter;
 			}
 		}
 		#endregion Implementation of ParameterSet
@@ -38,8 +38,8 @@ namespace CalreVik.Uml2
 		protected override void DeleteAllReferencesToOnly(object element)
 		{
 			base.DeleteAllReferencesToOnly(element);
-			if (_parameterSets != null && element is Parameter)
-				_parameterSets.Remove(element);
+			if (_parameter != null && element is Parameter)
+				_parameter.Remove(element);
 		}
 
 		#region Serialization
@@ -48,8 +48,8 @@ namespace CalreVik.Uml2
 			base.SerializeAttributes(serializer);
 
 			// parameter
-			if (_parameterSets != null)
-				serializer.WriteCollectionReferences("parameter", _parameterSets);
+			if (_parameter != null)
+				serializer.WriteCollectionReferences("parameter", _parameter);
 		}
 		#endregion Serialization
 	}
