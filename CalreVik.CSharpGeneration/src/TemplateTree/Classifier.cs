@@ -82,7 +82,7 @@ namespace CalreVik.CSharpGeneration.TemplateTree
             set { _visibility = value; }
         }
 
-        #region IPlaceHolderResolver Members
+        #region Template Members
 
         protected override void SetPlaceHoldersValues()
         {
